@@ -323,9 +323,9 @@ namespace SELBERO.PF.UCL2M.Dtm
             this.AddDataItem(new DataItem<int>(VAR.VarSyncMasterNodeId, 16, true) { IsDeviceVariable = true });
 
             this.AddDataItem(new DataItem<int>(VAR.LabelSyncCycleTime, 0, true));
-            // Offset66ms through Offset192ms must stay a contiguous enum range. This loop, the
+            // VarSyncCycleTime1 through VarSyncCycleTime127 must stay a contiguous enum range. This loop, the
             // command loop and the print loop below all walk it by integer value.
-            for (int i = (int)VAR.Offset66ms; i <= (int)VAR.Offset192ms; i++)
+            for (int i = (int)VAR.VarSyncCycleTime1; i <= (int)VAR.VarSyncCycleTime127; i++)
             {
                 this.AddDataItem(new DataItem<int>((VAR)i, 0, true) { IsDeviceVariable = true, Unit = "ms" });
             }
@@ -587,13 +587,13 @@ namespace SELBERO.PF.UCL2M.Dtm
             this.AddCmd(new CanCmdUShort(this,            
                 0x2020, (int)CanDevice.ConfigurationIndex.SENSOR_CYCLE_TIME, VAR.VarSensorCycleTime), true, true, true, false, null);
 
-            // The subindex is the offset's position in the range plus one. Offset66ms maps to
+            // The subindex is the offset's position in the range plus one. VarSyncCycleTime1 maps to
             // subindex 1, the next enum value to 2, and so on. The byte cast limits the range to
             // 255 entries.
-            for (int i = (int)VAR.Offset66ms; i <= (int)VAR.Offset192ms; i++)
+            for (int i = (int)VAR.VarSyncCycleTime1; i <= (int)VAR.VarSyncCycleTime127; i++)
             {
                 this.AddCmd(new CanCmdUShort(this,   
-                    0x2021, (byte)(i - (int)VAR.Offset66ms + 1), (VAR)i), true, true, true, false, null);
+                    0x2021, (byte)(i - (int)VAR.VarSyncCycleTime1 + 1), (VAR)i), true, true, true, false, null);
             }
 
             this.AddCmd(new CanCmdByte(this,                
@@ -849,7 +849,7 @@ namespace SELBERO.PF.UCL2M.Dtm
             pmTmpMenu.AddSubNode(pmTMP2Menu);
             // The print order follows the enum order of the offset range, so it matches the
             // subindex order used for the bus commands.
-            for (int i = (int)VAR.Offset66ms; i <= (int)VAR.Offset192ms; i++)
+            for (int i = (int)VAR.VarSyncCycleTime1; i <= (int)VAR.VarSyncCycleTime127; i++)
             {
                 PrintDsItem = new PrintVariable(base.Tracer, ((VAR)i).ToString());
                 pmTMP2Menu.AddSubNode(PrintDsItem);

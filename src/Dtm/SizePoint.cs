@@ -177,15 +177,4 @@ namespace SELBERO.PF.UCL2M.Dtm
 
     }
 
-    public enum enumSizeDirection
-    {
-        North,
-        NorthEast,
-        East,
-        SouthEast,
-        South,
-        SouthWest,
-        West,
-        NorthWest,
-    }
 }

@@ -1,7 +1,6 @@
 using SELBERO.DTM.BusinessObject;
 using SELBERO.DTM.Communication;
 using SELBERO.DTM.DataItems;
-using SELBERO.PF.UCL2M.Dtm.BusinessObject;
 using CWBaseDefinitions;
 using CWGenericBase;
 using FSCanCommunication;

@@ -1,5 +1,4 @@
 using SELBERO.DTM.BusinessObject;
-using SELBERO.PF.UCL2M.Dtm.BusinessObject;
 using System;
 using SELBERO.DTM.DataItems;
 

@@ -1,6 +1,5 @@
 using SELBERO.DTM.BusinessObject;
 using SELBERO.DTM.DataItems;
-using SELBERO.PF.UCL2M.Dtm.BusinessObject;
 using CWGenericBase;
 using System;
 using SELBERO.DTM.Cmds;

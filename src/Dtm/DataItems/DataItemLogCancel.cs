@@ -1,5 +1,3 @@
-using SELBERO.PF.UCL2M.Dtm.BusinessObject;
-using SELBERO.PF.UCL2M.Dtm.Visu.GUI;
 using System;
 using SELBERO.DTM.DataItems;
 

@@ -15,7 +15,6 @@ using SELBERO.PF.BaseUi.UI.Display;
 using SELBERO.PF.BaseUi.State;
 using SELBERO.PF.UCL2M.Dtm;
 using SELBERO.PF.UCL2M.UI.Display;
-using SELBERO.PF.UCL2M.UI.FieldClass;
 using SELBERO.DTM.General;
 namespace SELBERO.PF.UCL2M.UI.Container
 {

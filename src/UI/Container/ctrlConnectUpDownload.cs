@@ -6,7 +6,6 @@ using SELBERO.PF.BaseUi.UI.Container;
 using SELBERO.BaseUI;
 using SELBERO.PF.UCL2M.Dtm;
 using SELBERO.PF.UCL2M.UI.Display;
-using SELBERO.PF.UCL2M.UI.FieldClass;
 
 namespace SELBERO.PF.UCL2M.UI.Container
 {

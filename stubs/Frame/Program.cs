@@ -1,0 +1,40 @@
+/*
+ * Stand-in for the FDT frame application (the host program): the start. Options:
+ *   --project FILE   the frame project the DTM's data is loaded from and saved to
+ *   --file FILE      take this file instead of showing a file dialog
+ *   --register, --unregister   run the DTM's registration functions and end
+ * and the simulated sensor's settings (see stubs/Sensor/SensorSettings.cs), e.g. --node 16.
+ */
+using System;
+using System.Windows.Forms;
+
+using SELBERO.DTM.General;
+
+namespace Frame
+{
+    public static class Program
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            string project = GetOption(args, "--project");
+            FileDialogs.PresetFileName = GetOption(args, "--file");
+            if (Array.IndexOf(args, "--register") >= 0 || Array.IndexOf(args, "--unregister") >= 0)
+            {
+                FrameHost.Register(Array.IndexOf(args, "--register") >= 0);
+                return 0;
+            }
+            SimulatedSensor.SimulatedSensor sensor = SimulatedSensor.SimulatedSensor.FromCommandLine(args);
+            sensor.Attach();
+            Application.EnableVisualStyles();
+            Application.Run(new FrameForm(project));
+            return 0;
+        }
+
+        private static string GetOption(string[] args, string name)
+        {
+            int pos = Array.IndexOf(args, name);
+            return pos >= 0 && pos + 1 < args.Length ? args[pos + 1] : null;
+        }
+    }
+}
