@@ -51,11 +51,12 @@ namespace CWGenericBase
         public string SystemGuiLabel { get; private set; }
 
         /// <summary>
-        /// The Data folder beside the DTM's assembly.
+        /// The Data folder beside the DTM's assembly (where it was loaded from, also when the
+        /// host runs a shadow copy).
         /// </summary>
         public string DtmDataPath
         {
-            get { return Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "Data"); }
+            get { return Path.Combine(Path.GetDirectoryName(new Uri(GetType().Assembly.CodeBase).LocalPath), "Data"); }
         }
 
         public string DtmDeviceName

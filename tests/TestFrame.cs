@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+
+using CWBaseDefinitions;
+using CWGenericBase;
+using Frame;
+using FSCanCommunication;
+using Jigfdt.Fdt100;
+using SELBERO.DTM.BusinessObject;
+using SELBERO.DTM.DataItems;
+using SELBERO.DTM.General;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PFUCL2MDtm.Tests
+{
+    /// <summary>
+    /// The DTM as the frame creates and initialises it, with a simulated sensor on the bus; the
+    /// frame's container records the dialogs the DTM opens.
+    /// </summary>
+    internal sealed class TestFrame : IFdtContainer, IDisposable
+    {
+        public readonly List<int> OpenedFunctions = new List<int>();
+        public Action<int> OnOpenDialog;
+
+        public TestFrame(string project = null, byte sensornode = 16)
+        {
+            FdtDialog.Silent = true;
+            FdtDialog.Messages.Clear();
+            FdtDialog.PresetAnswers.Clear();
+            FileDialogs.PresetFileName = null;
+            CanBus.ClearTrace();
+            Sensor = new SimulatedSensor.SimulatedSensor(new SimulatedSensor.SensorSettings { NodeId = sensornode });
+            Sensor.Attach();
+            Host = new FrameHost(this, project);
+        }
+
+        public FrameHost Host { get; private set; }
+
+        public CWBaseDTM Dtm
+        {
+            get { return Host.Dtm; }
+        }
+
+        public BaseBo Bo
+        {
+            get { return Host.Dtm.BOModule; }
+        }
+
+        public SimulatedSensor.SimulatedSensor Sensor { get; private set; }
+
+        public DataItem Item(string name)
+        {
+            DataItem item = Bo.GetDataItem(name);
+            Assert.True(item != null, name);
+            return item;
+        }
+
+        public object Value(string name)
+        {
+            return Item(name).ValueObject;
+        }
+
+        public object OnlineValue(string name)
+        {
+            return Item(name).ValueOnlineObject;
+        }
+
+        public bool Visible(string name)
+        {
+            return Item(name).IsVisible;
+        }
+
+        /// <summary>
+        /// A write from the GUI (a click for buttons).
+        /// </summary>
+        public bool Write(string name, object value)
+        {
+            return Bo.WriteFromUI(Item(name), value, true);
+        }
+
+        public void Answer(params MSGBOXBTN[] answers)
+        {
+            foreach (MSGBOXBTN answer in answers)
+            {
+                FdtDialog.PresetAnswers.Enqueue(answer);
+            }
+        }
+
+        public bool OpenDialogUserInterface(string systemTag, int functionId)
+        {
+            OpenedFunctions.Add(functionId);
+            if (OnOpenDialog != null)
+            {
+                OnOpenDialog(functionId);
+            }
+            return true;
+        }
+
+        public void Dispose()
+        {
+            Dtm.Disconnect();
+            Sensor.Detach();
+            FileDialogs.PresetFileName = null;
+            FdtDialog.PresetAnswers.Clear();
+        }
+    }
+}
