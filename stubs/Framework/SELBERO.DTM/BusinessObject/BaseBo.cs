@@ -73,6 +73,11 @@ namespace SELBERO.DTM.BusinessObject
         public bool IsOnline { get; private set; }
 
         /// <summary>
+        /// Raised when the DTM went online (true) or offline (false).
+        /// </summary>
+        public event Action<bool> OnlineStateChanged;
+
+        /// <summary>
         /// True while a device answer is taken into the dataset on this thread.
         /// </summary>
         public bool IsProcessingResponse
@@ -448,6 +453,7 @@ namespace SELBERO.DTM.BusinessObject
             {
                 item.RaiseOnlineStateChanged();
             }
+            OnlineStateChanged?.Invoke(true);
             if (m_CyclicReading)
             {
                 foreach (CyclicCmdReader reader in m_CyclicReaders)
@@ -484,6 +490,7 @@ namespace SELBERO.DTM.BusinessObject
                 }
                 item.RaiseOnlineStateChanged();
             }
+            OnlineStateChanged?.Invoke(false);
         }
 
         /// <summary>

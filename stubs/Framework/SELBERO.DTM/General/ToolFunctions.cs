@@ -17,9 +17,9 @@ namespace SELBERO.DTM.General
         /// <summary>
         /// Decimal, or hexadecimal with a 0x prefix; text that is no number gives 0.
         /// </summary>
-        public static int ToInt(string value)
+        public static int ToInt(object value)
         {
-            return unchecked((int)ToLong(value));
+            return unchecked((int)ToLong(Convert.ToString(value, CultureInfo.InvariantCulture)));
         }
 
         public static uint ToUInt(string value)
