@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using SELBERO.BaseUI.GenericControl;
 using SELBERO.BaseUI.General;
-using SELBERO.BaseUI.AppSettings;
 
 namespace SELBERO.PF.UCL2M.UI.Controls
 {

@@ -7,11 +7,8 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using SELBERO.BaseUI;
-using SELBERO.PF.FdtCommunication;
-using SELBERO.PF.Communication;
 using SELBERO.PF.UCL2M.Dtm;
 using SELBERO.PF.BaseUi.UI.Display;
-using SELBERO.PF.BaseUi.DataStructures;
 using SELBERO.BaseUI.GenericControl;
 using SELBERO.PF.UCL2M.UI.Controls;
 
