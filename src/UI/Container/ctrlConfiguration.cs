@@ -109,7 +109,7 @@ namespace SELBERO.PF.UCL2M.UI.Container
 
             AddTreeItem(VAR.DisplayInformation.ToString(), 0, VAR.DisplayInformation.ToString());
             AddTreeItem(VAR.DisplayInformationSensor.ToString(), 1, VAR.DisplayInformationSensor.ToString());
-            // These nodes pass no display name, so selecting them opens no page from the tree.
+            // These nodes pass no display name, so they open the display of their own name.
             AddTreeItem(VAR.DisplayInformationCANOpen.ToString(), 1);
             AddTreeItem(VAR.DisplayInformationAbout.ToString(), 1);
         }
