@@ -3,6 +3,7 @@
  * button and panel bound to a variable.
  */
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -56,7 +57,7 @@ namespace SELBERO.BaseUI.GenericControl
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (m_Item != null && m_Item.HasValue)
+            if (m_Item != null)
             {
                 m_Item.Write(this, 1);
             }
@@ -107,10 +108,11 @@ namespace SELBERO.BaseUI.GenericControl
         {
             m_Item = container.DisplayManager.Bind(VariableName, enumDataset.Mem, item =>
             {
+                IDictionary<int, string> texts = item.EnumTexts;
                 string text = null;
-                if (item.EnumTexts != null)
+                if (texts != null)
                 {
-                    item.EnumTexts.TryGetValue(CheckValue, out text);
+                    texts.TryGetValue(CheckValue, out text);
                 }
                 Visible = item.IsVisible;
                 Enabled = item.IsEnabled && !item.IsReadOnly;
@@ -122,7 +124,7 @@ namespace SELBERO.BaseUI.GenericControl
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (m_Item != null && m_Item.HasValue)
+            if (m_Item != null)
             {
                 m_Item.Write(this, CheckValue);
             }
