@@ -26,9 +26,21 @@ namespace Frame
             }
             SimulatedSensor.SimulatedSensor sensor = SimulatedSensor.SimulatedSensor.FromCommandLine(args);
             sensor.Attach();
+            HelpViewer.Opener = ShowHelpPage;
             Application.EnableVisualStyles();
             Application.Run(new FrameForm(project));
             return 0;
+        }
+
+        /// <summary>
+        /// The host's help viewer: the page's text in a window titled with its file.
+        /// </summary>
+        private static void ShowHelpPage(string path)
+        {
+            string text = System.IO.File.Exists(path) ? System.Text.RegularExpressions.Regex.Replace(System.IO.File.ReadAllText(path), "<[^>]*>", "") : "";
+            Form form = new Form { Text = path, Width = 600, Height = 400 };
+            form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, Text = text.Trim() });
+            form.Show();
         }
 
         private static string GetOption(string[] args, string name)
