@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 
 using CWBaseDefinitions;
 using CWGenericBase;
@@ -86,6 +88,29 @@ namespace PFUCL2MDtm.Tests
             {
                 FdtDialog.PresetAnswers.Enqueue(answer);
             }
+        }
+
+        /// <summary>
+        /// Answers the next file dialog with the file, as a user types its name and clicks the
+        /// accept button.
+        /// </summary>
+        public void AnswerFileDialog(string file)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.GetType().Name == "DialogForm")
+                    {
+                        timer.Dispose();
+                        form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                        form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
         }
 
         public bool OpenDialogUserInterface(string systemTag, int functionId)

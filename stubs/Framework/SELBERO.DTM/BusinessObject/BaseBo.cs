@@ -435,7 +435,8 @@ namespace SELBERO.DTM.BusinessObject
         #region Device
 
         /// <summary>
-        /// The frame connected the DTM: the device's values are read into the online dataset,
+        /// The frame connected the DTM: the device's values are read into the online dataset
+        /// (items that are no device parameters, such as the identity, take them offline too),
         /// the cyclic readers start, and the framework asks through the connect data validation
         /// function when the offline data differs from the device.
         /// </summary>
@@ -444,9 +445,16 @@ namespace SELBERO.DTM.BusinessObject
             IsOnline = true;
             foreach (BaseCmd cmd in m_Cmds)
             {
-                if (cmd.IsCompareOnConnect || cmd.IsUpload)
+                if ((cmd.IsCompareOnConnect || cmd.IsUpload) && ReadCmd(cmd, DATASET.Online).Succeeded)
                 {
-                    ReadCmd(cmd, DATASET.Online);
+                    foreach (int id in cmd.VarList)
+                    {
+                        DataItem item = GetDataItem(id);
+                        if (item != null && !item.IsDeviceVariable)
+                        {
+                            item.ValueObject = item.ValueOnlineObject;
+                        }
+                    }
                 }
             }
             foreach (DataItem item in m_Items)
