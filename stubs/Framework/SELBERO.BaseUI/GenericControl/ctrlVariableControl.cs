@@ -28,6 +28,10 @@ namespace SELBERO.BaseUI.GenericControl
         private readonly List<int> m_EnumValues = new List<int>();
         private bool m_UnitsVisible;
         private UIDataItem m_Item;
+        /// <summary>
+        /// The text last shown from the value; a different text in the box is the user's edit.
+        /// </summary>
+        private string m_ShownText;
 
         public ctrlVariableControl()
         {
@@ -153,18 +157,18 @@ namespace SELBERO.BaseUI.GenericControl
                 }
                 m_ComboBox.SelectedIndex = m_EnumValues.IndexOf(ToolFunctions.ToInt(item.Value));
             }
-            else if (!m_TextBox.Focused)
+            else if (!m_TextBox.Focused || m_TextBox.Text == m_ShownText)
             {
-                m_TextBox.Text = DataItem.ToInvariantString(item.Value);
+                m_TextBox.Text = m_ShownText = DataItem.ToInvariantString(item.Value);
             }
         }
 
         private void WriteText()
         {
-            if (m_Item != null && !m_TextBox.ReadOnly && m_TextBox.Text != DataItem.ToInvariantString(m_Item.Value))
+            if (m_Item != null && !m_TextBox.ReadOnly && m_TextBox.Text != m_ShownText)
             {
                 WriteValue(m_TextBox.Text);
-                m_TextBox.Text = DataItem.ToInvariantString(m_Item.Value);
+                m_TextBox.Text = m_ShownText = DataItem.ToInvariantString(m_Item.Value);
             }
         }
 
