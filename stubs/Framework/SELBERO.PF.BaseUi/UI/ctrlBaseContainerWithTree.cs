@@ -145,7 +145,7 @@ namespace SELBERO.PF.BaseUi.UI.Container
             m_Current = display;
             foreach (TreeNode node in GetNodes(m_Tree.Nodes))
             {
-                if ((string)node.Tag == displayname)
+                if ((string)node.Tag == displayname && (m_Tree.SelectedNode == null || (string)m_Tree.SelectedNode.Tag != displayname))
                 {
                     m_Tree.SelectedNode = node;
                     break;
