@@ -36,14 +36,14 @@ namespace SELBERO.PF.UCL2M.Dtm.DataItems
             base.OnUIItemChanged();
 
             int delayMs = 0;
-            // Cyclic mode starts after 1 ms, single mode after 50 ms. Any other mode value starts
-            // with a delay of 0.
+            // The count of readings: mode 0 (single) reads once, mode 1 (50 cycles) 50 times. Any
+            // other mode (continuous) gives 0 and reads until stopped.
             switch (m_Bo.GetDataItem<int>(VAR.VarEchoSampleMode).Value)
             {
-                case 0: // cyclic
+                case 0: // single
                     delayMs = 1;
                     break;
-                case 1: // single
+                case 1: // 50 cycles
                     delayMs = 50;
                     break;
             }

@@ -21,6 +21,7 @@ namespace SELBERO.DTM.Cmds
         private Timer m_Timer;
         private bool m_Enabled = true;
         private bool m_Running;
+        private int m_CountDown;
 
         public CyclicCmdReader(CWBaseDTM dtm, BaseCmd cmd, int period, bool readoffline)
         {
@@ -63,12 +64,13 @@ namespace SELBERO.DTM.Cmds
         public event EventHandler EnabledChanged;
 
         /// <summary>
-        /// The next read comes after the delay, then every period.
+        /// Reads the count of times, one each period, then disables the reader; 0: until stopped.
         /// </summary>
-        public void StartCountDownRead(int delayms)
+        public void StartCountDownRead(int count)
         {
+            m_CountDown = count;
             m_Running = true;
-            Schedule(delayms);
+            Schedule(0);
         }
 
         /// <summary>
@@ -131,6 +133,10 @@ namespace SELBERO.DTM.Cmds
                 if (m_Enabled && (m_Dtm.BOModule.IsOnline || m_ReadOffline) && comm.IsConnected)
                 {
                     comm.TransactionRequest(m_Cmd.GetReadTransaction(comm.CommunicationReference), m_Dtm.BOModule);
+                    if (m_CountDown > 0 && --m_CountDown == 0)
+                    {
+                        Enabled = false;
+                    }
                 }
             }
             catch (Exception ex)
