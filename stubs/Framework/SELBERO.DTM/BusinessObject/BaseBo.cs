@@ -316,9 +316,9 @@ namespace SELBERO.DTM.BusinessObject
         #region GUI
 
         /// <summary>
-        /// A value written from the GUI: checked by the item's validation rule, taken, the item's
-        /// GUI rule run (a write to a button is its click), and written to the device when asked
-        /// and online. False when the rule refused the value.
+        /// A value written from the GUI: checked by the item's validation rule, taken, written to
+        /// the device when asked and online, and the item's GUI rule run (a write to a button is
+        /// its click). False when the rule refused the value.
         /// </summary>
         public bool WriteFromUI(DataItem item, object value, bool writetodevice)
         {
@@ -330,14 +330,14 @@ namespace SELBERO.DTM.BusinessObject
                 return false;
             }
             item.ValueObject = newvalue;
+            if (writetodevice && IsOnline)
+            {
+                WriteItemToDevice(item);
+            }
             item.OnUIItemChanged();
             if (item.Id == m_ValidateVariable && m_ValidateVariable != 0)
             {
                 Validate(Convert.ToString(item.ValueObject, CultureInfo.InvariantCulture));
-            }
-            if (writetodevice && IsOnline)
-            {
-                WriteItemToDevice(item);
             }
             return true;
         }
