@@ -21,6 +21,7 @@ namespace SELBERO.DTM.DataItems
         /// <summary>Editable although the item is not written to the device.</summary>
         AllowEdit,
         ReadOnlyNoModify,
+        /// <summary>Read-only only while the frame holds the data read-only (never here).</summary>
         PermanentReadOnly
     }
 
@@ -123,8 +124,7 @@ namespace SELBERO.DTM.DataItems
                 bool online = Bo != null && Bo.IsOnline;
                 enumReadOnlyHandling handling = online ? m_ReadOnlyOnline : m_ReadOnlyOffline;
                 return handling == enumReadOnlyHandling.ReadOnly
-                    || handling == enumReadOnlyHandling.ReadOnlyNoModify
-                    || handling == enumReadOnlyHandling.PermanentReadOnly;
+                    || handling == enumReadOnlyHandling.ReadOnlyNoModify;
             }
         }
 
