@@ -939,12 +939,14 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             this.m_SelectedSuppressionAreaList = new List<SuppressionArea>();
             foreach (SuppressionArea area2 in list)
             {
-                // Only the surviving area's fields are changed in memory. The other areas get -1
-                // on ButtonClearSuppressionArea, while the Delete key writes 1.
+                // The surviving area takes the merged values. The other areas get -1 on
+                // ButtonClearSuppressionArea, while the Delete key writes 1.
                 if (area2.Index == num)
                 {
                     area2.Amplitude = num4;
                     area2.Length = num3 - area2.StartPoint;
+                    base.WriteVariable(enumDataset.Mem, "VarSuppressionAmplitude" + area2.Index, area2.Amplitude);
+                    base.WriteVariable(enumDataset.Mem, "VarSuppressionLength" + area2.Index, area2.Length);
                 }
                 else
                 {
