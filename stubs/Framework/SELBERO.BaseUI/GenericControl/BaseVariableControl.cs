@@ -13,8 +13,8 @@ namespace SELBERO.BaseUI.GenericControl
 {
     /// <summary>
     /// A user control bound to a variable. Its container initialises it once it has the DTM: the
-    /// control registers its variables in OnInitialised, gets its language and connection state,
-    /// and its child controls are initialised after it.
+    /// control knows the connection state, registers its variables in OnInitialised, gets its
+    /// language, and its child controls are initialised after it.
     /// </summary>
     public class BaseVariableControl : UserControl, IBaseVariableManager2
     {
@@ -94,6 +94,7 @@ namespace SELBERO.BaseUI.GenericControl
         void IBaseVariableManager.InitializeControl(FDTBaseContainerControl container)
         {
             m_Container = container;
+            Connected = container.CurrentConnectionState == SDKTYPELIBLib.enumSDKConnectionState.srCONN_CONNECTED;
             OnInitialised();
             OnLanguageIdChange(DisplayManager.LanguageId);
             FDTBaseContainerControl.ForEach<IBaseVariableManager>(this, control => control.InitializeControl(container));
