@@ -26,6 +26,8 @@ namespace Frame
             }
             SimulatedSensor.SimulatedSensor sensor = SimulatedSensor.SimulatedSensor.FromCommandLine(args);
             sensor.Attach();
+            // Sensor options read from the standard input move the target while the frame runs.
+            new System.Threading.Thread(() => ReadSensorInput(sensor)) { IsBackground = true }.Start();
             HelpViewer.Opener = ShowHelpPage;
             Application.EnableVisualStyles();
             Application.Run(new FrameForm(project));
@@ -41,6 +43,26 @@ namespace Frame
             Form form = new Form { Text = path, Width = 600, Height = 400 };
             form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, Dock = DockStyle.Fill, Text = text.Trim() });
             form.Show();
+        }
+
+        /// <summary>
+        /// Lines like "--target 1500" or "--error none" set the sensor's target or error code.
+        /// </summary>
+        private static void ReadSensorInput(SimulatedSensor.SimulatedSensor sensor)
+        {
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                SimulatedSensor.SensorSettings s = SimulatedSensor.SensorSettings.FromCommandLine(line.Split(' '));
+                if (line.StartsWith("--target"))
+                {
+                    sensor.TargetDistance = s.TargetDistance;
+                }
+                else if (line.StartsWith("--error"))
+                {
+                    sensor.ErrorCode = s.ErrorCode;
+                }
+            }
         }
 
         private static string GetOption(string[] args, string name)
