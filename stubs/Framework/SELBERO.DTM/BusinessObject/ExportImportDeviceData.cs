@@ -58,19 +58,19 @@ namespace SELBERO.DTM.BusinessObject
         public bool ExportToFile(string variable, string[] extravariables)
         {
             string filename = FileDialogs.AskSaveFileName(CFILTER);
-            return filename != null && WriteFile(filename, enumExportType.CSV, variable, extravariables);
+            return filename != null && WriteFile(filename, variable, extravariables);
         }
 
         /// <summary>
-        /// Writes the variable to the file (created anew); the type is taken when the extension
-        /// names none.
+        /// Writes the variable to the file (created anew) in the form of its extension, as the
+        /// import reads it.
         /// </summary>
         public bool ExportToFile(string filename, enumExportType type, string variable)
         {
-            return WriteFile(filename, type, variable, new string[0]);
+            return WriteFile(filename, variable, new string[0]);
         }
 
-        private bool WriteFile(string filename, enumExportType type, string variable, string[] extravariables)
+        private bool WriteFile(string filename, string variable, string[] extravariables)
         {
             LastWriteException = null;
             try
@@ -85,7 +85,7 @@ namespace SELBERO.DTM.BusinessObject
                 {
                     entries.Add("");
                 }
-                switch (GetFileType(filename, type))
+                switch (GetFileType(filename))
                 {
                     case enumExportType.XML:
                         XmlDocument doc = new XmlDocument();
@@ -204,7 +204,7 @@ namespace SELBERO.DTM.BusinessObject
 
         private void ReadFile(string filename, string sourcevariable, string[] extravariables, Dictionary<string, List<string>> values)
         {
-            switch (GetFileType(filename, enumExportType.TEXT))
+            switch (GetFileType(filename))
             {
                 case enumExportType.XML:
                     XmlDocument doc = new XmlDocument();
@@ -314,7 +314,7 @@ namespace SELBERO.DTM.BusinessObject
 
         #endregion
 
-        private static enumExportType GetFileType(string filename, enumExportType defaulttype)
+        private static enumExportType GetFileType(string filename)
         {
             switch (Path.GetExtension(filename).ToLowerInvariant())
             {
@@ -322,10 +322,8 @@ namespace SELBERO.DTM.BusinessObject
                     return enumExportType.XML;
                 case ".csv":
                     return enumExportType.CSV;
-                case ".txt":
-                    return enumExportType.TEXT;
                 default:
-                    return defaulttype;
+                    return enumExportType.TEXT;
             }
         }
     }
