@@ -53,14 +53,21 @@ namespace Frame
             string line;
             while ((line = Console.ReadLine()) != null)
             {
-                SimulatedSensor.SensorSettings s = SimulatedSensor.SensorSettings.FromCommandLine(line.Split(' '));
-                if (line.StartsWith("--target"))
+                try
                 {
-                    sensor.TargetDistance = s.TargetDistance;
+                    SimulatedSensor.SensorSettings s = SimulatedSensor.SensorSettings.FromCommandLine(line.Split(' '));
+                    if (line.StartsWith("--target"))
+                    {
+                        sensor.TargetDistance = s.TargetDistance;
+                    }
+                    else if (line.StartsWith("--error"))
+                    {
+                        sensor.ErrorCode = s.ErrorCode;
+                    }
                 }
-                else if (line.StartsWith("--error"))
+                catch (ArgumentException ex)
                 {
-                    sensor.ErrorCode = s.ErrorCode;
+                    Console.Error.WriteLine(ex.Message);
                 }
             }
         }
