@@ -21,7 +21,7 @@ namespace PFUCL2MDtm.Tests
         /// <summary>
         /// Creates the function's control by its ProgId, hands it the DTM and shows it in the form.
         /// </summary>
-        private static Control Open(TestFrame frame, Form form, int functionid)
+        internal static Control Open(TestFrame frame, Form form, int functionid)
         {
             Control control = (Control)Frame.FrameHost.CreateByProgId(((UIFunction)frame.Bo.GetFunction(functionid)).ProgId);
             ((IDtmActiveXControl)control).Init((IDtm2)frame.Dtm, functionid);
@@ -31,7 +31,7 @@ namespace PFUCL2MDtm.Tests
             return control;
         }
 
-        private static IEnumerable<Control> All(Control parent)
+        internal static IEnumerable<Control> All(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
@@ -47,12 +47,12 @@ namespace PFUCL2MDtm.Tests
             return property == null ? "" : (string)property.GetValue(control, null);
         }
 
-        private static ctrlDTMVariableControl Find(Control root, string name)
+        internal static ctrlDTMVariableControl Find(Control root, string name)
         {
             return All(root).OfType<ctrlDTMVariableControl>().First(c => c.VariableName == name);
         }
 
-        private static void ShowPage(Control container, string displayname)
+        internal static void ShowPage(Control container, string displayname)
         {
             TreeView tree = All(container).OfType<TreeView>().Single();
             tree.SelectedNode = Nodes(tree.Nodes).Last(n => (string)n.Tag == displayname);
