@@ -1,4 +1,7 @@
 using System.Linq;
+using System.Xml;
+
+using Jigfdt.Fdt100;
 
 using Microsoft.Win32;
 using SELBERO.DTM.Functions;
@@ -40,6 +43,19 @@ namespace PFUCL2MDtm.Tests
                 Assert.Equal(new[] { 100, 190, 300 }, functions.Where(f => f.IsVisible).Select(f => f.FunctionId).OrderBy(i => i));
                 Assert.Equal(new[] { 400, 500 }, functions.Where(f => !f.IsVisible).Select(f => f.FunctionId).OrderBy(i => i));
                 Assert.Equal("Configuration", frame.Bo.GetLangString(functions.First(f => f.FunctionId == 100).LabelVariable, ""));
+            }
+        }
+
+        [Fact]
+        public void DeviceIdentificationCarriesTheDescriptorsIds()
+        {
+            using (TestFrame frame = new TestFrame())
+            {
+                string answer = ((IDtmInformation2)frame.Dtm).GetDeviceIdentificationInformation("", "9A8863B0-AF3D-4107-A21E-93344CC6C6B0");
+                XmlElement element = new XmlDocument { InnerXml = answer }.DocumentElement;
+                Assert.Equal("0x000000AD", element.GetAttribute("manufacturerId"));
+                Assert.Equal("0x00000B16", element.GetAttribute("deviceTypeId"));
+                Assert.Equal("0x00000001", element.GetAttribute("subDeviceTypeId"));
             }
         }
 
