@@ -113,11 +113,6 @@ namespace SELBERO.DTM.DeviceDescription
             }
         }
 
-        public IList<DeviceDescriptor> Descriptors
-        {
-            get { return m_Descriptors; }
-        }
-
         /// <summary>
         /// The descriptor with the id, or the first one for an unknown or empty id.
         /// </summary>
