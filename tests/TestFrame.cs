@@ -99,14 +99,15 @@ namespace PFUCL2MDtm.Tests
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms)
+                foreach (Form form in Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList())
                 {
-                    if (form.GetType().Name == "DialogForm")
+                    ComboBox name = form.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    Button accept = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+                    if (name != null && accept != null)
                     {
                         timer.Dispose();
-                        form.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                        form.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-                        return;
+                        name.Text = file;
+                        accept.PerformClick();
                     }
                 }
             };
