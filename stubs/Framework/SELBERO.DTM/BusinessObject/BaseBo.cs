@@ -504,7 +504,7 @@ namespace SELBERO.DTM.BusinessObject
         /// <summary>
         /// True when a device variable compared on connect holds another value offline.
         /// </summary>
-        public bool OfflineDataDiffers()
+        private bool OfflineDataDiffers()
         {
             foreach (BaseCmd cmd in m_Cmds)
             {

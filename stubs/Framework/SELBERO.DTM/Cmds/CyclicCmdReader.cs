@@ -31,11 +31,6 @@ namespace SELBERO.DTM.Cmds
             m_ReadOffline = readoffline;
         }
 
-        public BaseCmd Cmd
-        {
-            get { return m_Cmd; }
-        }
-
         public bool Enabled
         {
             get { return m_Enabled; }

@@ -174,11 +174,6 @@ namespace SELBERO.DTM.DataItems
         {
         }
 
-        /// <summary>
-        /// Sets both values back to their defaults.
-        /// </summary>
-        public abstract void ResetToDefault();
-
         internal abstract void ResetOnlineToDefault();
 
         /// <summary>
@@ -308,12 +303,6 @@ namespace SELBERO.DTM.DataItems
         public override Type ValueType
         {
             get { return typeof(T); }
-        }
-
-        public override void ResetToDefault()
-        {
-            Value = DefaultValue;
-            ValueOnline = DefaultValueOnline;
         }
 
         internal override void ResetOnlineToDefault()
