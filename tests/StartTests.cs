@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Xml;
 
-using Jigfdt.Fdt100;
-
 using Microsoft.Win32;
 using SELBERO.DTM.Functions;
 using Xunit;
@@ -51,8 +49,7 @@ namespace PFUCL2MDtm.Tests
         {
             using (TestFrame frame = new TestFrame())
             {
-                string answer = ((IDtmInformation2)frame.Dtm).GetDeviceIdentificationInformation("", "9A8863B0-AF3D-4107-A21E-93344CC6C6B0");
-                XmlElement element = new XmlDocument { InnerXml = answer }.DocumentElement;
+                XmlElement element = new XmlDocument { InnerXml = frame.Host.Identify() }.DocumentElement;
                 Assert.Equal("0x000000AD", element.GetAttribute("manufacturerId"));
                 Assert.Equal("0x00000B16", element.GetAttribute("deviceTypeId"));
                 Assert.Equal("0x00000001", element.GetAttribute("subDeviceTypeId"));

@@ -50,6 +50,15 @@ namespace Frame
             File.WriteAllText(ProjectFile, Dtm.Save());
         }
 
+        /// <summary>
+        /// The DTM's answer to the frame's question for the devices it supports, on the
+        /// protocol of its communication.
+        /// </summary>
+        public string Identify()
+        {
+            return ((IDtmInformation2)Dtm).GetDeviceIdentificationInformation("", Dtm.CommModule.ProtocolIds[0]);
+        }
+
         public static Assembly DtmAssembly
         {
             get { return Assembly.Load(CDTMASSEMBLY); }

@@ -1,8 +1,9 @@
 /*
  * Stand-in for the FDT frame application (the host program): the start. Options:
  *   --project FILE   the frame project the DTM's data is loaded from and saved to
- *   --file FILE      take this file instead of showing a file dialog
+ *   --file FILE      take this file instead of showing the framework's file dialogs
  *   --register, --unregister   run the DTM's registration functions and end
+ *   --identify       print the DTM's device identification information and end
  * and the simulated sensor's settings (see stubs/Sensor/SensorSettings.cs), e.g. --node 16.
  */
 using System;
@@ -22,6 +23,11 @@ namespace Frame
             if (Array.IndexOf(args, "--register") >= 0 || Array.IndexOf(args, "--unregister") >= 0)
             {
                 FrameHost.Register(Array.IndexOf(args, "--register") >= 0);
+                return 0;
+            }
+            if (Array.IndexOf(args, "--identify") >= 0)
+            {
+                Console.WriteLine(new FrameHost(null, project).Identify());
                 return 0;
             }
             SimulatedSensor.SimulatedSensor sensor = SimulatedSensor.SimulatedSensor.FromCommandLine(args);
