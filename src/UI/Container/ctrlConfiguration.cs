@@ -107,7 +107,7 @@ namespace SELBERO.PF.UCL2M.UI.Container
 
             AddTreeItem(VAR.DisplaySensorService.ToString(), 0, VAR.DisplaySensorService.ToString());
 
-            AddTreeItem(VAR.DisplayInformation.ToString(), 0, VAR.DisplayInformation.ToString());
+            AddTreeItem(VAR.DisplayInformation.ToString(), 0, VAR.DisplayInformationSensor.ToString());
             AddTreeItem(VAR.DisplayInformationSensor.ToString(), 1, VAR.DisplayInformationSensor.ToString());
             // These nodes pass no display name, so they open the display of their own name.
             AddTreeItem(VAR.DisplayInformationCANOpen.ToString(), 1);
