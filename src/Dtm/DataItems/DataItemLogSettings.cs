@@ -71,6 +71,7 @@ namespace SELBERO.PF.UCL2M.Dtm.DataItems
             // save settings
             m_SavedLogSettingList.Add(VAR.VarLogFilename, m_Bo.GetDataItem((Enum)VAR.VarLogFilename).ValueObject);
             m_SavedLogSettingList.Add(VAR.VarLogMode, m_Bo.GetDataItem((Enum)VAR.VarLogMode).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogDateMode, m_Bo.GetDataItem((Enum)VAR.VarLogDateMode).ValueObject);
             m_SavedLogSettingList.Add(VAR.VarLogTimeInterval, m_Bo.GetDataItem((Enum)VAR.VarLogTimeInterval).ValueObject);
             m_SavedLogSettingList.Add(VAR.VarLogBefore, m_Bo.GetDataItem((Enum)VAR.VarLogBefore).ValueObject);
             m_SavedLogSettingList.Add(VAR.VarLogAfter, m_Bo.GetDataItem((Enum)VAR.VarLogAfter).ValueObject);
