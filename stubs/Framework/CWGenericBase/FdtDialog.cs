@@ -71,7 +71,10 @@ namespace CWGenericBase
             {
                 mbb = MessageBoxButtons.YesNoCancel;
             }
-            switch (MessageBox.Show(message, Application.ProductName, mbb, icon))
+            // Yes (or OK), No and Cancel are the first, second and third button of their group.
+            MessageBoxDefaultButton defaultbtn = defaultbutton == MSGBOXBTN.fdtMsgBoxBtnNo ? MessageBoxDefaultButton.Button2
+                : defaultbutton == MSGBOXBTN.fdtMsgBoxBtnCancel ? MessageBoxDefaultButton.Button3 : MessageBoxDefaultButton.Button1;
+            switch (MessageBox.Show(message, Application.ProductName, mbb, icon, defaultbtn))
             {
                 case DialogResult.Yes:
                     return MSGBOXBTN.fdtMsgBoxBtnYes;
