@@ -10,34 +10,38 @@ namespace SELBERO.PF.UCL2M.UI.Common
     /// </summary>
     public class clsProcessValue
     {
-        public clsProcessValue(UInt16 bitrange, string variable)
-        {
-            BitRange = bitrange;
-            Variable = variable;
-            Text = variable;
-        }
+        public readonly UInt16 BitRange;
 
-        public UInt16 BitRange { get; private set; }
-
-        public string Variable { get; private set; }
+        public readonly string Variable;
 
         /// <summary>
         /// The label of the variable.
         /// </summary>
-        public string Text { get; private set; }
+        public string Text;
 
         /// <summary>
         /// The display manager's item of the variable.
         /// </summary>
-        public UIDataItem DataItem { get; set; }
+        public UIDataItem DataItem;
+
+        #region c'tor
+
+        public clsProcessValue(UInt16 bitrange, string variable)
+        {
+            this.BitRange = bitrange;
+            this.Variable = variable;
+            this.Text = variable;
+        }
+
+        #endregion
 
         /// <summary>
         /// Takes the label (and item) of an update of the variable.
         /// </summary>
         public void UpdateDataItem(UIDataItem item)
         {
-            DataItem = item;
-            Text = item.Label;
+            this.DataItem = item;
+            this.Text = item.Label;
         }
     }
 }

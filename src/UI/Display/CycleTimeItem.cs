@@ -8,16 +8,23 @@ namespace SELBERO.PF.UCL2M.UI.Display
     /// </summary>
     internal class CycleTimeItem
     {
+        public readonly int Index;
+
+        public readonly VAR Variable;
+
+        /// <summary>
+        /// Cycle time (ms) of the group
+        /// </summary>
+        public int CycleTime;
+
+        #region c'tor
+
         public CycleTimeItem(int index, VAR variable)
         {
-            Index = index;
-            Variable = variable;
+            this.Index = index;
+            this.Variable = variable;
         }
 
-        public int Index { get; private set; }
-
-        public VAR Variable { get; private set; }
-
-        public int CycleTime { get; set; }
+        #endregion
     }
 }
