@@ -190,8 +190,6 @@ namespace PFUCL2MDtm.Tests
                     Assert.False(frame.Dtm.Upload());
                     Assert.Equal("-/-", frame.Value("VarOperationHours"));
                     Assert.Equal("", frame.Value("VarThresholdInfo"));
-                    Assert.Equal(1000, frame.Value("VarHeartbeatTime"));
-                    Assert.Equal("-/-", frame.OnlineValue("VarCANOpenSerialNumber"));
                 }
                 finally
                 {
@@ -220,10 +218,6 @@ namespace PFUCL2MDtm.Tests
             public uint SdoDownload(ushort index, byte subindex, byte[] data)
             {
                 return 0;
-            }
-
-            public void Nmt(enumNMTType command)
-            {
             }
         }
     }

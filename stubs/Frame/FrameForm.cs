@@ -53,11 +53,6 @@ namespace Frame
             ShowState();
         }
 
-        public FrameHost Host
-        {
-            get { return m_Host; }
-        }
-
         private static void AddButton(FlowLayoutPanel panel, string text, EventHandler click)
         {
             Button button = new Button { Text = text, AutoSize = true };

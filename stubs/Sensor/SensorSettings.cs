@@ -52,7 +52,7 @@ namespace SimulatedSensor
         /// <summary>
         /// Reads the sensor's options from a command line and leaves all other arguments alone:
         /// --node N, --vendor N, --product N, --revision N, --serial N, --name TEXT, --target N|none,
-        /// --error N|none, --hours N, --range-min N, --range-max N. Numbers are decimal or 0x hex;
+        /// --error N|none, --hours N. Numbers are decimal or 0x hex;
         /// "--option value" and "--option=value" both work.
         /// </summary>
         public static SensorSettings FromCommandLine(string[] args)
@@ -88,8 +88,6 @@ namespace SimulatedSensor
                     case "--target":
                     case "--error":
                     case "--hours":
-                    case "--range-min":
-                    case "--range-max":
                         break;
                     default:
                         // not a sensor option (the frame's own)
@@ -136,12 +134,6 @@ namespace SimulatedSensor
                         break;
                     case "--hours":
                         s.OperatingHours = ParseNumber(name, value);
-                        break;
-                    case "--range-min":
-                        s.RangeMin = ParseInt(name, value);
-                        break;
-                    case "--range-max":
-                        s.RangeMax = ParseInt(name, value);
                         break;
                 }
             }

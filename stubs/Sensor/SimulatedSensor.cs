@@ -255,13 +255,6 @@ namespace SimulatedSensor
             }
         }
 
-        /// <summary>
-        /// NMT state changes do not change what the objects answer here.
-        /// </summary>
-        public void Nmt(enumNMTType command)
-        {
-        }
-
         #endregion
 
         #region Object dictionary

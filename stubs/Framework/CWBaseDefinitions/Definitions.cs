@@ -46,8 +46,5 @@ namespace CWBaseDefinitions
     /// </summary>
     public enum TBLOCK_STATE
     {
-        Started,
-        Finished,
-        Aborted
     }
 }

@@ -63,9 +63,6 @@ namespace CWGenericBase
     {
         protected CWBaseXMLConverter(string systemtag)
         {
-            SystemTag = systemtag;
         }
-
-        public string SystemTag { get; private set; }
     }
 }

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the CAN channel of the FSCanCommunication library: a simulated CAN bus in this
- * process. Nodes (the simulated sensor) attach to it; SDO and NMT requests reach the node with
+ * process. Nodes (the simulated sensor) attach to it; SDO requests reach the node with
  * the addressed node id. Every request is traced so that the order of writes can be read back.
  */
 using System.Collections.Generic;
@@ -26,11 +26,6 @@ namespace FSCanCommunication
         /// SDO download (write). Returns 0, or an SDO abort code.
         /// </summary>
         uint SdoDownload(ushort index, byte subindex, byte[] data);
-
-        /// <summary>
-        /// NMT command addressed to the node.
-        /// </summary>
-        void Nmt(enumNMTType command);
     }
 
     /// <summary>
@@ -130,23 +125,6 @@ namespace FSCanCommunication
                 return abort;
             }
         }
-
-        /// <summary>
-        /// NMT to one node, or to all nodes with node id 0.
-        /// </summary>
-        public static void Nmt(byte nodeid, enumNMTType command)
-        {
-            lock (s_Lock)
-            {
-                foreach (ICanNode node in s_Nodes)
-                {
-                    if (nodeid == 0 || node.NodeId == nodeid)
-                    {
-                        node.Nmt(command);
-                    }
-                }
-            }
-        }
     }
 
     /// <summary>
@@ -154,10 +132,6 @@ namespace FSCanCommunication
     /// </summary>
     public enum enumNMTType
     {
-        StartRemoteNode = 0x01,
-        StopRemoteNode = 0x02,
-        SetStatePREOP = 0x80,
-        ResetNode = 0x81,
-        ResetCommunication = 0x82
+        SetStatePREOP = 0x80
     }
 }

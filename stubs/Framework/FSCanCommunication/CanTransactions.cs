@@ -68,17 +68,17 @@ namespace FSCanCommunication
     /// </summary>
     public class CanNMTTransactionInfo : BaseTransactionInfo
     {
-        public CanNMTTransactionInfo(string communicationreference, enumNMTType nmttype)
+        public CanNMTTransactionInfo(string communicationreference)
             : base(communicationreference)
         {
-            NMTType = nmttype;
         }
 
-        public enumNMTType NMTType { get; private set; }
-
+        /// <summary>
+        /// The simulated node's state does not change what it answers: the command is not sent.
+        /// </summary>
         public static CanNMTTransactionInfo MakeTransaction(string communicationreference, enumNMTType nmttype)
         {
-            return new CanNMTTransactionInfo(communicationreference, nmttype);
+            return new CanNMTTransactionInfo(communicationreference);
         }
     }
 }

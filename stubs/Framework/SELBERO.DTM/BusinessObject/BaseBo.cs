@@ -170,7 +170,6 @@ namespace SELBERO.DTM.BusinessObject
             cmd.IsCompareOnConnect = compareonconnect;
             cmd.IsDownload = download;
             cmd.IsUpload = upload;
-            cmd.IsCyclic = cyclic;
             cmd.GroupName = groupname;
             m_Cmds.Add(cmd);
         }

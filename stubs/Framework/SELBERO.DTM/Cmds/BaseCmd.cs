@@ -49,8 +49,6 @@ namespace SELBERO.DTM.Cmds
 
         public bool IsUpload { get; internal set; }
 
-        public bool IsCyclic { get; internal set; }
-
         /// <summary>
         /// Commands of one group are written together, in their list order.
         /// </summary>

@@ -23,16 +23,7 @@ namespace SELBERO.DTM.DeviceDescription
     {
         public DeviceBusCategory(string protocolid, string name, enumCommunicationType communicationtype)
         {
-            ProtocolId = protocolid;
-            Name = name;
-            CommunicationType = communicationtype;
         }
-
-        public string ProtocolId { get; private set; }
-
-        public string Name { get; private set; }
-
-        public enumCommunicationType CommunicationType { get; private set; }
     }
 
     /// <summary>

@@ -61,10 +61,7 @@ namespace SELBERO.DTM.Functions
         public UIStandardFunction(int functionid, string progid, enumUIStandardType standardtype)
             : base(functionid, progid, standardtype)
         {
-            StandardType = standardtype;
         }
-
-        public enumUIStandardType StandardType { get; private set; }
 
         /// <summary>
         /// Variable that names the function's root of the print tree.

@@ -14,10 +14,7 @@ namespace SELBERO.DTM.Validation
     {
         protected ValidationRule(XmlElement baseelement)
         {
-            BaseElement = baseelement;
         }
-
-        public XmlElement BaseElement { get; private set; }
 
         public abstract bool Validate(ref object datavalue, Hashtable addvars);
 

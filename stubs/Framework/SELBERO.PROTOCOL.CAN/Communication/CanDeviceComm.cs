@@ -39,7 +39,6 @@ namespace SELBERO.PROTOCOL.CAN.Communication
             uint abort = 0;
             CanSDOUploadTransactionInfo upload = transaction as CanSDOUploadTransactionInfo;
             CanSDODownloadTransactionInfo download = transaction as CanSDODownloadTransactionInfo;
-            CanNMTTransactionInfo nmt = transaction as CanNMTTransactionInfo;
             if (upload != null)
             {
                 byte[] data;
@@ -49,10 +48,6 @@ namespace SELBERO.PROTOCOL.CAN.Communication
             else if (download != null)
             {
                 abort = CanBus.SdoDownload(m_NodeId, download.Index, download.SubIndex, download.DataRequest);
-            }
-            else if (nmt != null)
-            {
-                CanBus.Nmt(m_NodeId, nmt.NMTType);
             }
             if (abort != 0)
             {
