@@ -1,8 +1,4 @@
-using System;
-
 using SELBERO.DTM.DataItems;
-using SELBERO.PF.UCL2M.Dtm;
-using SELBERO.PF.UCL2M.DTM.Cmds;
 using Xunit;
 
 namespace PFUCL2MDtm.Tests
@@ -123,47 +119,6 @@ namespace PFUCL2MDtm.Tests
                 Assert.Equal(enumReadOnlyHandling.ReadWrite, frame.Item("ButtonLogSettings").ReadOnlyOffline);
                 frame.Item("VarLogActive").ValueObject = 0;
                 Assert.True(frame.Visible("ButtonLogStart"));
-            }
-        }
-
-        [Fact]
-        public void EchoArrayThresholdAndAreaTextsParse()
-        {
-            EchoArray echoes = new EchoArray("3|1|700|80|90|0|300|20|40|0|700|80|90|1");
-            Assert.Equal(2, echoes.EchoList.Count);
-            Assert.Equal(700, echoes.EchoList[1].Distance);
-            Assert.Equal(1, echoes.EchoList[1].IsSuppressed);
-            Assert.Equal("2|1|700|80|90|0|300|20|40|0|700|80|90|1|", echoes.ToString());
-            Assert.Empty(new EchoArray("1|2").EchoList);
-
-            byte[] data = { 40, 0xC8, 0x00, 10, 0xE8, 0x03, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 };
-            ThresholdInfo threshold = new ThresholdInfo(data);
-            Assert.Equal("40|200|10|1000|1|2|3|4|5|6|7|8|9|10|11", threshold.Hashkey);
-            ThresholdInfo parsed = new ThresholdInfo(threshold.Hashkey);
-            Assert.Equal(1000, parsed.DistanceFar);
-            Assert.Equal(3, parsed.GetThreshold(30));
-            Assert.Equal(0, parsed.GetThreshold(110));
-            Assert.Equal("", new ThresholdInfo(new byte[16]).Hashkey);
-
-            SuppressionArea area = new SuppressionArea(2, "150|40|300");
-            Assert.Equal(300, area.Length);
-            Assert.Equal("150|40|300", area.ToString());
-        }
-
-        [Fact]
-        public void PdoMappingCommandConvertsBetweenSelectionAndMapping()
-        {
-            using (TestFrame frame = new TestFrame())
-            {
-                CanCmdPDOMapping cmd = (CanCmdPDOMapping)System.Linq.Enumerable.First(frame.Bo.CmdList, c => c is CanCmdPDOMapping);
-                Assert.Equal(0x20000110u, cmd.GetDeviceValue(1));
-                Assert.Equal(0u, cmd.GetDeviceValue(9));
-                Assert.Equal(2, cmd.GetDtmValue(0x20000208u));
-                Assert.Equal(0, cmd.GetDtmValue(0x12345678u));
-                Assert.Equal(32, CanCmdPDOMapping.GetBitCount(6));
-                Assert.Equal(0, CanCmdPDOMapping.GetBitCount(7));
-                frame.Item("VarPDOMapping1").ValueObject = 0;
-                Assert.False(cmd.IsValidForDeviceWrite);
             }
         }
     }

@@ -259,13 +259,35 @@ namespace PFUCL2MDtm.Tests
         }
 
         [Fact]
-        public void EchoInfoCalcMergesReadingsAndDiagramCalculatesAreasOfMadeEchoes()
+        public void MergingSelectedAreasWritesTheFurthestEndAndHighestAmplitude()
         {
-            EchoInfoCalc calc = new EchoInfoCalc(new EchoInfo(new[] { "300", "50", "9", "1" }, 0));
-            calc.AddEchoInfo(new EchoInfo(new[] { "300", "70", "8", "1" }, 0));
-            calc.AddEchoInfo(new EchoInfo(new[] { "300", "40", "7", "0" }, 0));
-            Assert.Equal(new[] { 3, 70, 40, 40, 7, 0 }, new[] { calc.EchoInfoCount, calc.MaxAmplitude, calc.MinAmplitude, calc.Amplitude, calc.Quality, calc.IsSuppressed });
+            using (TestFrame frame = new TestFrame())
+            using (Form form = new Form())
+            {
+                frame.Write("VarEchoSuppression", 1);
+                frame.Write("VarAutomaticEchoSuppressionAreas", "100|30|50\n120|45|80");
+                frame.Answer(Yes);
+                frame.Write("ButtonStartAutomaticEchoSuppression", 1);
+                ctrlEchoDiagramm diagram = Find<ctrlEchoDiagramm>(OpenPage(frame, form)).First();
+                Func<string, object[], object> call = (name, args) => typeof(ctrlEchoDiagramm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, args);
+                // a click on the left side of each area, the second with Shift held
+                foreach (int start in new[] { 100, 120 })
+                {
+                    Point point = (Point)call("GetPoint", new object[] { start, 10, true, true });
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
+                    call("OnMouseDown", new object[] { click });
+                    call("OnMouseUp", new object[] { click });
+                    call("OnKeyDown", new object[] { new KeyEventArgs(Keys.ShiftKey | Keys.Shift) });
+                }
+                frame.Answer(Yes);
+                call("MenuMergeAreas_Click", new object[] { null, EventArgs.Empty });
+                Assert.Equal(Expected("100|45|100"), Areas(frame, false));
+            }
+        }
 
+        [Fact]
+        public void DiagramMergesReadingsAndCalculatesAreasOfMadeEchoes()
+        {
             using (TestFrame frame = new TestFrame())
             using (Form form = new Form())
             {

@@ -81,7 +81,7 @@ namespace PFUCL2MDtm.Tests
                 {
                     ShowPage(config, (string)node.Tag);
                     Control page = (Control)getcontrol.Invoke(config, new object[] { node.Tag });
-                    Assert.True(page != null || node.Name == "DisplayInformation", node.Name);
+                    Assert.True(page != null, node.Name);
                     Assert.NotEqual(node.Name, node.Text);
                     if (page != null)
                     {
@@ -130,6 +130,24 @@ namespace PFUCL2MDtm.Tests
                 Choose(frame, config, "VarPDOMapping3", 6);
                 Assert.Equal(new object[] { 6, 6, 0, 2 }, new[] { frame.Value("VarPDOMapping1"), frame.Value("VarPDOMapping2"), frame.Value("VarPDOMapping3"), frame.Value("VarPDOMappingCount") });
                 Assert.Equal("None", All(Find(config, "VarPDOMapping3")).OfType<ComboBox>().Single().Text);
+            }
+        }
+
+        [Fact]
+        public void SyncCycleTimeGridEditIsValidatedAndReachesItsItem()
+        {
+            using (TestFrame frame = new TestFrame())
+            using (Form form = new Form())
+            {
+                Control config = Open(frame, form, 100);
+                frame.Write("VarSelectedSyncRole", 1);
+                ShowPage(config, "DisplaySensorConfigurationSychronisation");
+                DataGridView grid = All(config).OfType<DataGridView>().Single();
+                Assert.True(grid.Visible);
+                grid.Rows[1].Cells[1].Value = 50;
+                Assert.Equal(50, frame.Value("VarSyncCycleTime2"));
+                Assert.Equal("UPDATE:VarSyncCycleTime2=50", frame.Value("VarValidateVariable"));
+                Assert.Equal(50, grid.Rows[1].Cells[1].Value);
             }
         }
 

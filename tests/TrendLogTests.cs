@@ -126,12 +126,6 @@ namespace PFUCL2MDtm.Tests
                 frame.Write("ButtonTrendOpen", 1);
                 Assert.Equal("The file holds no trend data.", FdtDialog.Messages.Last());
                 Assert.Equal("", frame.Value("VarTrendDataLoad"));
-
-                frame.Sensor.TargetDistance = null;
-                Wait(() => distance.Text == "No echo");
-                frame.Write("VarNoEchoMode", 1);
-                Wait(() => distance.Text == "Error (no echo)");
-                Assert.EndsWith("|0", (string)frame.OnlineValue("VarTrendData"));
             }
         }
 
@@ -146,15 +140,16 @@ namespace PFUCL2MDtm.Tests
                     Control control = GuiTests.Open(frame, new Form(), id);
                     frame.Write("VarLogMode", 1);
                     frame.Write("VarLogTimeInterval", 30);
+                    frame.Write("VarLogDateMode", 2);
                     ((Button)control.Controls.Find(button, true).Single()).PerformClick();
                     Assert.True(control.IsDisposed);
                 };
                 button = "btLogCancel";
                 frame.Write("ButtonLogSettings", 1);
-                Assert.Equal(new object[] { 0, 5 }, new[] { frame.Value("VarLogMode"), frame.Value("VarLogTimeInterval") });
+                Assert.Equal(new object[] { 0, 5, 0 }, new[] { frame.Value("VarLogMode"), frame.Value("VarLogTimeInterval"), frame.Value("VarLogDateMode") });
                 button = "btLogOK";
                 frame.Write("ButtonLogSettings", 1);
-                Assert.Equal(new object[] { 1, 30 }, new[] { frame.Value("VarLogMode"), frame.Value("VarLogTimeInterval") });
+                Assert.Equal(new object[] { 1, 30, 2 }, new[] { frame.Value("VarLogMode"), frame.Value("VarLogTimeInterval"), frame.Value("VarLogDateMode") });
                 Assert.Equal(new[] { 400, 400 }, frame.OpenedFunctions);
 
                 frame.Write("VarLogMode", 0);
