@@ -116,7 +116,6 @@ namespace PFUCL2MDtm.Tests
                 frame.Item("VarLogActive").ValueObject = 1;
                 Assert.False(frame.Visible("ButtonLogStart"));
                 Assert.True(frame.Visible("ButtonLogStop"));
-                Assert.Equal(enumReadOnlyHandling.ReadWrite, frame.Item("ButtonLogSettings").ReadOnlyOffline);
                 frame.Item("VarLogActive").ValueObject = 0;
                 Assert.True(frame.Visible("ButtonLogStart"));
             }

@@ -166,6 +166,7 @@ namespace PFUCL2MDtm.Tests
                 frame.Answer(MSGBOXBTN.fdtMsgBoxBtnYes);
                 frame.Write("ButtonLogStart", 1);
                 Assert.True(frame.Visible("ButtonLogStop") && !frame.Visible("ButtonLogStart"));
+                Assert.True(frame.Item("ButtonLogSettings").IsReadOnly);
                 Thread.Sleep(1200);
                 lock (DistanceCmd(frame))
                 {
@@ -174,6 +175,7 @@ namespace PFUCL2MDtm.Tests
                 }
                 Assert.Equal(0, frame.Value("VarLogActive"));
                 Assert.True(frame.Visible("ButtonLogStart"));
+                Assert.False(frame.Item("ButtonLogSettings").IsReadOnly);
                 Assert.Matches("^1000( 1000)+$", Logged(file));
             }
         }

@@ -40,9 +40,9 @@ namespace SELBERO.PF.UCL2M.Dtm.DataItems
             bool logstarted = Value != 0;
             m_Bo.GetDataItem(VAR.ButtonLogStart).IsVisible = !logstarted;
             m_Bo.GetDataItem(VAR.ButtonLogStop).IsVisible = logstarted;
-            // While logging runs, the settings button is read-write. When it is not running, it
-            // falls back to the RW switch handling.
-            m_Bo.GetDataItem(VAR.ButtonLogSettings).ReadOnlyOffline = logstarted ? enumReadOnlyHandling.ReadWrite : enumReadOnlyHandling.RWSwitch;
+            // While logging runs (online), the settings button is read-only. When it is not running,
+            // it falls back to the RW switch handling.
+            m_Bo.GetDataItem(VAR.ButtonLogSettings).ReadOnlyOnline = logstarted ? enumReadOnlyHandling.ReadOnly : enumReadOnlyHandling.RWSwitch;
         }
         #endregion Operations
     }
