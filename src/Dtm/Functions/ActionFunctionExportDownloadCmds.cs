@@ -51,33 +51,35 @@ namespace SELBERO.PF.UCL2M.Dtm.Functions
 
                 if (dlg.ShowDialog(ParentWindow.ForegroundWindow()) == DialogResult.OK)
                 {
-                    Stream stream = dlg.OpenFile();
-                    if (stream.CanWrite)
+                    using (Stream stream = dlg.OpenFile())
                     {
-                        StreamWriter w = new StreamWriter(stream);
-
-                        w.WriteLine(CDEVICE + ";" + this.Bo.DTMModule.DtmDeviceName);
-                        w.WriteLine(CTIME + ";" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
-
-                        // Rebuilds the download command list before it is read.
-                        Bo.PrepareDownload();
-                        for (int n = 0; n < Bo.DownloadCmdList.Count; n += 1)
+                        if (stream.CanWrite)
                         {
-                            // Commands whose write transaction is not an SDO download are skipped.
-                            CanSDODownloadTransactionInfo trinfo = ((CanBaseCmd)Bo.DownloadCmdList[n]).GetWriteTransaction("EXPORT") as CanSDODownloadTransactionInfo;
-                            if (trinfo != null)
+                            using (StreamWriter w = new StreamWriter(stream))
                             {
-                                String cmdstring = CCMD + ";" + trinfo.Index.ToString("X4") + ";" + trinfo.SubIndex.ToString("X2") + ";" +
-                                    ToolFunctions.ConvertByteArrayToString(trinfo.DataRequest, 0, 0);
-                                w.WriteLine(cmdstring);
+                                w.WriteLine(CDEVICE + ";" + this.Bo.DTMModule.DtmDeviceName);
+                                w.WriteLine(CTIME + ";" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
+
+                                // Rebuilds the download command list before it is read.
+                                Bo.PrepareDownload();
+                                for (int n = 0; n < Bo.DownloadCmdList.Count; n += 1)
+                                {
+                                    // Commands whose write transaction is not an SDO download are skipped.
+                                    CanSDODownloadTransactionInfo trinfo = ((CanBaseCmd)Bo.DownloadCmdList[n]).GetWriteTransaction("EXPORT") as CanSDODownloadTransactionInfo;
+                                    if (trinfo != null)
+                                    {
+                                        String cmdstring = CCMD + ";" + trinfo.Index.ToString("X4") + ";" + trinfo.SubIndex.ToString("X2") + ";" +
+                                            ToolFunctions.ConvertByteArrayToString(trinfo.DataRequest, 0, 0);
+                                        w.WriteLine(cmdstring);
+                                    }
+                                }
+
+                                // Closing the writer also closes the stream; both are closed when an
+                                // exception is thrown as well.
+                                w.Close();
                             }
                         }
-
-                        // Closing the writer also closes the stream. If an exception is thrown
-                        // earlier, neither is closed.
-                        w.Close();
                     }
-                    stream.Close();
                 }
             }
         }
