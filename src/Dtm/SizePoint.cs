@@ -31,9 +31,9 @@ namespace SELBERO.PF.UCL2M.Dtm
             }
             set
             {
-                // The hit rectangle is only rebuilt when the point changes. Changing SquareWidth
-                // later does not resize existing handles.
-                if (m_Point != value)
+                // The hit rectangle is only rebuilt when the point changes or is not built yet.
+                // Changing SquareWidth later does not resize existing handles.
+                if (m_Point != value || m_SizeRect.IsEmpty)
                 {
                     m_Point = value;
                     m_SizeRect = new Rectangle(m_Point.X - m_HalfSquareWidth, m_Point.Y - m_HalfSquareWidth,
