@@ -270,14 +270,14 @@ namespace PFUCL2MDtm.Tests
                 frame.Write("ButtonStartAutomaticEchoSuppression", 1);
                 ctrlEchoDiagramm diagram = Find<ctrlEchoDiagramm>(OpenPage(frame, form)).First();
                 Func<string, object[], object> call = (name, args) => typeof(ctrlEchoDiagramm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, args);
-                // a click on the left side of each area, the second with Shift held
+                // a click on the left side of each area with Shift held, the first with no selection yet
                 foreach (int start in new[] { 100, 120 })
                 {
                     Point point = (Point)call("GetPoint", new object[] { start, 10, true, true });
                     MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
+                    call("OnKeyDown", new object[] { new KeyEventArgs(Keys.ShiftKey | Keys.Shift) });
                     call("OnMouseDown", new object[] { click });
                     call("OnMouseUp", new object[] { click });
-                    call("OnKeyDown", new object[] { new KeyEventArgs(Keys.ShiftKey | Keys.Shift) });
                 }
                 frame.Answer(Yes);
                 call("MenuMergeAreas_Click", new object[] { null, EventArgs.Empty });

@@ -855,11 +855,9 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                                         if (HitUtil.PointInLine(list[j], list[j + 1], e.Location, 1.5f))
                                         {
                                             flag = true;
-                                            // Shift adds the area to the current selection. This
-                                            // relies on m_SelectedSuppressionAreaList already
-                                            // existing, as the list is not created here when Shift
-                                            // is held.
-                                            if (!this.m_ShiftKey)
+                                            // Shift adds the area to the current selection, if
+                                            // there is one.
+                                            if (!this.m_ShiftKey || this.m_SelectedSuppressionAreaList == null)
                                             {
                                                 this.m_SelectedSuppressionAreaList = new List<SuppressionArea>();
                                             }
