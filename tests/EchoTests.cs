@@ -185,10 +185,17 @@ namespace PFUCL2MDtm.Tests
                 string[] areas = Expected("148|22|4", "998|72|4", "1998|27|4");
                 Assert.Equal(areas, Areas(frame, false));
                 Assert.Equal(areas, Areas(frame, true));
+                // an area as high as the echo at 1000 mm: the sensor suppresses it, with a reserve of 0
+                frame.Write("VarSuppressionAmplitude2", 70);
+                SampleOnce(page);
+                ctrlEchoDiagramm diagram = Find<ctrlEchoDiagramm>(page).First();
+                Point point = (Point)typeof(ctrlEchoDiagramm).GetMethod("GetPoint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, new object[] { 1000, 35, true, true });
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
+                Assert.Equal(new object[] { "1000", "0", 1 }, new[] { "Distance", "Reserve", "Suppressed" }.Select(n => frame.Value("VarSelectedEcho" + n)));
 
                 frame.Answer(Yes);
                 Click(Ctl(page, "ctrlSupressionArea1"), "btDelete");
-                areas = Expected("0|0|0", "998|72|4", "1998|27|4");
+                areas = Expected("0|0|0", "998|70|4", "1998|27|4");
                 Assert.Equal(areas, Areas(frame, false));
                 Assert.Equal(areas, Areas(frame, true));
                 frame.Answer(No);

@@ -1064,7 +1064,6 @@ namespace SELBERO.PF.UCL2M.UI.Display
                         ctrlEchoReserve.LabelBackColor = Color.Red;
                     }
                     ctrlEchoSuppressed.SetValue(echo.IsSuppressed);
-                    ctrlEchoSuppressed.SetValue(echoReserve < 0 ? 1 : 0);
                 }
                 else
                 {
