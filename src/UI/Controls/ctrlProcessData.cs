@@ -423,12 +423,11 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                                             }
                                             else if (length==2)
                                             {
-                                                // BitConverter uses the machine byte order, which is
-                                                // little-endian on Windows, so the first byte is the
-                                                // low byte here.
+                                                // The first byte is shown leftmost, so it is the
+                                                // high byte, as in the hex and bit rows.
                                                 if (xstart + length <= m_Value.Length)
                                                 {
-                                                    valuetoshow = BitConverter.ToUInt16(m_Value, xstart);
+                                                    valuetoshow = (UInt32)((m_Value[xstart] << 8) | m_Value[xstart + 1]);
                                                 }
                                             }
 
@@ -453,6 +452,8 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                         }
                     }
                 }
+
+                format.Dispose();
             }
         }
 
@@ -480,7 +481,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             {
                 // Fields always read from the incoming process data set, whatever Dataset the
                 // control itself uses.
-                this.DisplayManager.AddUIDataItem(enumDataset.Process_data_in, pv.Variable
+                pv.DataItem = this.DisplayManager.AddUIDataItem(enumDataset.Process_data_in, pv.Variable
                     , new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDatatItem_Update),
                     enumVarAttribute.Label, enumVarAttribute.Value);
             }
