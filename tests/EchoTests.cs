@@ -58,6 +58,15 @@ namespace PFUCL2MDtm.Tests
             }
         }
 
+        /// <summary>
+        /// Calls one of the diagram's own (non-public) methods: GetPoint, the mouse and key
+        /// handlers, the merge menu.
+        /// </summary>
+        private static object Call(ctrlEchoDiagramm diagram, string name, params object[] args)
+        {
+            return typeof(ctrlEchoDiagramm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, args);
+        }
+
         private static Control Ctl(Control parent, string name)
         {
             return parent.Controls.Find(name, true)[0];
@@ -158,7 +167,7 @@ namespace PFUCL2MDtm.Tests
 
                 // a click on the echo at 1000 mm (70 %): above the threshold of 10 % there
                 Point point = new Point(50 + (int)((diagram.Width - 100) / 2000f * 1000), diagram.Height - 50 - (diagram.Height - 100) * 35 / 100);
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
+                Call(diagram, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
                 Assert.Equal(new object[] { "2", "1000", "70", count.ToString(), "+60", 0 },
                     new[] { "Index", "Distance", "Ampltude", "Frequency", "Reserve", "Suppressed" }.Select(n => frame.Value("VarSelectedEcho" + n)));
                 Assert.Equal(Color.Green, ((ctrlDTMVariableControl)Ctl(page, "ctrlEchoReserve")).LabelBackColor);
@@ -189,8 +198,8 @@ namespace PFUCL2MDtm.Tests
                 frame.Write("VarSuppressionAmplitude2", 70);
                 SampleOnce(page);
                 ctrlEchoDiagramm diagram = Find<ctrlEchoDiagramm>(page).First();
-                Point point = (Point)typeof(ctrlEchoDiagramm).GetMethod("GetPoint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, new object[] { 1000, 35, true, true });
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, new object[] { new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
+                Point point = (Point)Call(diagram, "GetPoint", 1000, 35, true, true);
+                Call(diagram, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
                 Assert.Equal(new object[] { "1000", "0", 1 }, new[] { "Distance", "Reserve", "Suppressed" }.Select(n => frame.Value("VarSelectedEcho" + n)));
 
                 frame.Answer(Yes);
@@ -276,18 +285,17 @@ namespace PFUCL2MDtm.Tests
                 frame.Answer(Yes);
                 frame.Write("ButtonStartAutomaticEchoSuppression", 1);
                 ctrlEchoDiagramm diagram = Find<ctrlEchoDiagramm>(OpenPage(frame, form)).First();
-                Func<string, object[], object> call = (name, args) => typeof(ctrlEchoDiagramm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(diagram, args);
                 // a click on the left side of each area with Shift held, the first with no selection yet
                 foreach (int start in new[] { 100, 120 })
                 {
-                    Point point = (Point)call("GetPoint", new object[] { start, 10, true, true });
+                    Point point = (Point)Call(diagram, "GetPoint", start, 10, true, true);
                     MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
-                    call("OnKeyDown", new object[] { new KeyEventArgs(Keys.ShiftKey | Keys.Shift) });
-                    call("OnMouseDown", new object[] { click });
-                    call("OnMouseUp", new object[] { click });
+                    Call(diagram, "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
+                    Call(diagram, "OnMouseDown", click);
+                    Call(diagram, "OnMouseUp", click);
                 }
                 frame.Answer(Yes);
-                call("MenuMergeAreas_Click", new object[] { null, EventArgs.Empty });
+                Call(diagram, "MenuMergeAreas_Click", null, EventArgs.Empty);
                 Assert.Equal(Expected("100|45|100"), Areas(frame, false));
             }
         }
