@@ -22,8 +22,8 @@ using Xunit;
 namespace PFUCL2MDtm.Tests
 {
     /// <summary>
-    /// Echo analysis, suppression areas and echo files (J10, J11, J12) on the Sensor analysis page
-    /// of the Configuration GUI, opened as the frame opens it, and the rules the jobs rest on.
+    /// Echo analysis, suppression areas and echo files on the Sensor analysis page of the
+    /// Configuration GUI, opened as the frame opens it, and the rules they rest on.
     /// </summary>
     public class EchoTests
     {

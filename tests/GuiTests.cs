@@ -13,8 +13,7 @@ using Xunit;
 namespace PFUCL2MDtm.Tests
 {
     /// <summary>
-    /// The GUI functions as the frame opens them: Configuration (J2, J3), About, connect data
-    /// validation (J7).
+    /// The GUI functions as the frame opens them: Configuration, About, connect data validation.
     /// </summary>
     public class GuiTests
     {

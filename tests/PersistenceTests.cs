@@ -14,7 +14,7 @@ using Xunit;
 namespace PFUCL2MDtm.Tests
 {
     /// <summary>
-    /// Project save and reopen (J4), data save/load, print, help and About (J15), registration (J16).
+    /// Project save and reopen, data save/load, print, help and About, registration.
     /// </summary>
     public class PersistenceTests
     {

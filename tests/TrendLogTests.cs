@@ -17,7 +17,7 @@ using Xunit;
 namespace PFUCL2MDtm.Tests
 {
     /// <summary>
-    /// Distance observation and trend (J8) and distance logging (J9).
+    /// Distance observation and trend, and distance logging.
     /// </summary>
     public class TrendLogTests
     {
