@@ -409,25 +409,25 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                                             // The field start is turned into a byte index by
                                             // integer division, so fields are expected to start on
                                             // a byte boundary.
-                                            int xstart = x / 8;
+                                            int startbyte = x / 8;
                                             // Only fields exactly 8 or 16 bits wide get a value.
                                             // Any other width shows 0.
                                             int length = labelbitrange / 8;
 
                                             if (length==1)
                                             {
-                                                if (xstart < m_Value.Length)
+                                                if (startbyte < m_Value.Length)
                                                 {
-                                                    valuetoshow = m_Value[xstart];
+                                                    valuetoshow = m_Value[startbyte];
                                                 }
                                             }
                                             else if (length==2)
                                             {
                                                 // The first byte is shown leftmost, so it is the
                                                 // high byte, as in the hex and bit rows.
-                                                if (xstart + length <= m_Value.Length)
+                                                if (startbyte + length <= m_Value.Length)
                                                 {
-                                                    valuetoshow = (UInt32)((m_Value[xstart] << 8) | m_Value[xstart + 1]);
+                                                    valuetoshow = (UInt32)((m_Value[startbyte] << 8) | m_Value[startbyte + 1]);
                                                 }
                                             }
 
