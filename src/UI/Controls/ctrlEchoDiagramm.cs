@@ -124,9 +124,9 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         {
             lock (this.m_EchoArrayList)
             {
-                EchoArray item = new EchoArray(entry);
-                EchoInfo info = this.SelectedEchoInfo;
-                EchoInfo info2 = null;
+                EchoArray sample = new EchoArray(entry);
+                EchoInfo selectedEcho = this.SelectedEchoInfo;
+                EchoInfo sampleSelectedEcho = null;
                 // In display mode 0 only the latest sample is shown. Both lists are replaced, so
                 // locks taken on the old list object do not cover the new one.
                 if (this.m_EchoDisplayMode == 0)
@@ -134,40 +134,40 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                     this.m_EchoArrayList = new List<EchoArray>();
                     this.m_EchoInfoCalcList = new SortedList<int, EchoInfoCalc>();
                 }
-                this.m_EchoArrayList.Add(item);
+                this.m_EchoArrayList.Add(sample);
                 // 0xff in SelectedIndex marks a sample that selected no echo.
-                if ((item.SelectedIndex != 0xff) && (item.EchoList.Count > 0))
+                if ((sample.SelectedIndex != 0xff) && (sample.EchoList.Count > 0))
                 {
-                    info2 = item.EchoList[item.SelectedIndex];
+                    sampleSelectedEcho = sample.EchoList[sample.SelectedIndex];
                 }
-                foreach (EchoInfo info3 in item.EchoList)
+                foreach (EchoInfo echo in sample.EchoList)
                 {
                     // Echoes at the same distance from different samples share one EchoInfoCalc,
                     // which collects them through AddEchoInfo.
-                    if (!this.m_EchoInfoCalcList.ContainsKey(info3.Distance))
+                    if (!this.m_EchoInfoCalcList.ContainsKey(echo.Distance))
                     {
-                        this.m_EchoInfoCalcList.Add(info3.Distance, new EchoInfoCalc(info3));
+                        this.m_EchoInfoCalcList.Add(echo.Distance, new EchoInfoCalc(echo));
                     }
                     else
                     {
-                        this.m_EchoInfoCalcList[info3.Distance].AddEchoInfo(info3);
+                        this.m_EchoInfoCalcList[echo.Distance].AddEchoInfo(echo);
                     }
                 }
                 this.m_SelectedDistanceEchoIndex = -1;
                 this.m_SelectedEchoIndex = -1;
-                int num = 0;
+                int position = 0;
                 foreach (KeyValuePair<int, EchoInfoCalc> pair in this.m_EchoInfoCalcList)
                 {
                     EchoInfoCalc calc = pair.Value;
-                    if ((info != null) && (info.Distance == calc.Distance))
+                    if ((selectedEcho != null) && (selectedEcho.Distance == calc.Distance))
                     {
-                        this.m_SelectedEchoIndex = num;
+                        this.m_SelectedEchoIndex = position;
                     }
-                    if ((info2 != null) && (info2.Distance == calc.Distance))
+                    if ((sampleSelectedEcho != null) && (sampleSelectedEcho.Distance == calc.Distance))
                     {
-                        this.m_SelectedDistanceEchoIndex = num;
+                        this.m_SelectedDistanceEchoIndex = position;
                     }
-                    num++;
+                    position++;
                 }
                 // If the user's previous echo has gone, selection falls back to the sample's own
                 // selected echo when its position is above 0, else to position 0.
@@ -190,58 +190,58 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             {
                 foreach (SuppressionArea area in this.m_SelectedSuppressionAreaList)
                 {
-                    List<Point> list = new List<Point>();
+                    List<Point> corners = new List<Point>();
                     // DrawRectangle.Location is the bottom-left corner on the amplitude axis. Y
                     // grows downward on screen, so the top is Location.Y minus Height.
                     Point point = area.DrawRectangle.Location;
-                    list.Add(point);
+                    corners.Add(point);
                     point.Y -= area.DrawRectangle.Height;
-                    list.Add(point);
+                    corners.Add(point);
                     point.X += area.DrawRectangle.Width;
-                    list.Add(point);
+                    corners.Add(point);
                     point.Y += area.DrawRectangle.Height;
-                    list.Add(point);
-                    for (int i = 0; i < list.Count; i++)
+                    corners.Add(point);
+                    for (int i = 0; i < corners.Count; i++)
                     {
-                        point = list[i];
-                        enumSizeDirection west = enumSizeDirection.West;
+                        point = corners[i];
+                        enumSizeDirection direction = enumSizeDirection.West;
                         switch (i)
                         {
                             case 1:
-                                west = enumSizeDirection.NorthWest;
+                                direction = enumSizeDirection.NorthWest;
                                 break;
 
                             case 2:
-                                west = enumSizeDirection.NorthEast;
+                                direction = enumSizeDirection.NorthEast;
                                 break;
 
                             case 3:
-                                west = enumSizeDirection.East;
+                                direction = enumSizeDirection.East;
                                 break;
                         }
                         // The two bottom handles are lifted 3 px, so they sit on the drawn line
                         // and not on the axis below it.
-                        if ((i == 0) || (i == (list.Count - 1)))
+                        if ((i == 0) || (i == (corners.Count - 1)))
                         {
                             point.Y -= 3;
                         }
-                        this.m_SelectionSizePointList.Add(new SizePoint(point, west));
-                        if (i < (list.Count - 1))
+                        this.m_SelectionSizePointList.Add(new SizePoint(point, direction));
+                        if (i < (corners.Count - 1))
                         {
-                            point = HitUtil.LineMidpoint(list[i], list[i + 1]);
+                            point = HitUtil.LineMidpoint(corners[i], corners[i + 1]);
                             // The midpoint between points 0 and 1 keeps West (the left side), 1–2
                             // is North (the top), and 2–3 is East (the right side).
                             switch (i)
                             {
                                 case 1:
-                                    west = enumSizeDirection.North;
+                                    direction = enumSizeDirection.North;
                                     break;
 
                                 case 2:
-                                    west = enumSizeDirection.East;
+                                    direction = enumSizeDirection.East;
                                     break;
                             }
-                            this.m_SelectionSizePointList.Add(new SizePoint(point, west));
+                            this.m_SelectionSizePointList.Add(new SizePoint(point, direction));
                         }
                     }
                 }
