@@ -311,24 +311,24 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                 gr.SetClip(this.m_ClipRectangle);
                 using (Pen pen = new Pen(color, 3f))
                 {
-                    int ampl = 0;
+                    int beamWidth = 0;
                     // BeamWidth 1 selects the medium value, 2 the wide value, and anything else
                     // the small value. GetEchoReserve uses the same mapping.
                     switch (this.m_BeamWidth)
                     {
                         case 1:
-                            ampl = this.m_MediumBeamWidth;
+                            beamWidth = this.m_MediumBeamWidth;
                             break;
 
                         case 2:
-                            ampl = this.m_WideBeamWidth;
+                            beamWidth = this.m_WideBeamWidth;
                             break;
 
                         default:
-                            ampl = this.m_SmallBeamWidth;
+                            beamWidth = this.m_SmallBeamWidth;
                             break;
                     }
-                    int threshold = this.m_ThresholdInfo.GetThreshold(ampl);
+                    int threshold = this.m_ThresholdInfo.GetThreshold(beamWidth);
                     int offsetFar = 0;
                     int offsetSensitivity = 0;
                     int distanceoffset = 0;
@@ -526,8 +526,8 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             {
                 using (Brush brush = new SolidBrush(this.CCOLORFONT))
                 {
-                    int num = 0;
-                    int x = 0;
+                    int amplitude = 0;
+                    int distance = 0;
                     Point point;
                     StringFormat format = new StringFormat();
                     using (Font font = new Font(base.Font.FontFamily, 7f, FontStyle.Regular))
@@ -537,10 +537,10 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                         gr.DrawLine(pen, this.GetPoint(0, 0, false, false), this.GetPoint(0, 100, false, false));
                         for (int i = 0; i <= 10; i++)
                         {
-                            point = this.GetPoint(0, num, false, false);
-                            gr.DrawLine(pen, this.GetPoint(0, num, false, false), this.GetPoint(this.m_XMax, num, false, false));
+                            point = this.GetPoint(0, amplitude, false, false);
+                            gr.DrawLine(pen, this.GetPoint(0, amplitude, false, false), this.GetPoint(this.m_XMax, amplitude, false, false));
                             gr.DrawString((i * 10).ToString(), font, brush, (float) (point.X - 5), (float) point.Y, format);
-                            num += 10;
+                            amplitude += 10;
                         }
                         // The clip runs from 40 px so the first distance label, centred on x=50,
                         // is not cut off, and it extends 50 px below the axis for the labels.
@@ -550,35 +550,35 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                         // Distance label step: 100 below 200% zoom, 50 from 200% and 25 from 350%.
                         // It is then multiplied for long ranges: ×10 above 5000, ×5 above 2000, ×2
                         // above 1000. Example: range 3000 at 100% gives a step of 500.
-                        int num3 = 100;
+                        int labelStep = 100;
                         if (this.m_Zoom >= 200)
                         {
                             if (this.m_Zoom >= 350)
                             {
-                                num3 = 0x19;
+                                labelStep = 25;
                             }
                             else
                             {
-                                num3 = 50;
+                                labelStep = 50;
                             }
                         }
-                        if (this.m_RangeMax > 0x1388)
+                        if (this.m_RangeMax > 5000)
                         {
-                            num3 *= 10;
+                            labelStep *= 10;
                         }
-                        else if (this.m_RangeMax > 0x7d0)
+                        else if (this.m_RangeMax > 2000)
                         {
-                            num3 *= 5;
+                            labelStep *= 5;
                         }
-                        else if (this.m_RangeMax > 0x3e8)
+                        else if (this.m_RangeMax > 1000)
                         {
-                            num3 *= 2;
+                            labelStep *= 2;
                         }
-                        for (int j = 0; j <= (this.m_RangeMax / num3); j++)
+                        for (int j = 0; j <= (this.m_RangeMax / labelStep); j++)
                         {
-                            point = this.GetPoint(x, 0, true, true);
-                            gr.DrawString((j * num3).ToString(), font, brush, (float) point.X, (float) (point.Y + 5), format);
-                            x += num3;
+                            point = this.GetPoint(distance, 0, true, true);
+                            gr.DrawString((j * labelStep).ToString(), font, brush, point.X, point.Y + 5, format);
+                            distance += labelStep;
                         }
                         gr.ResetClip();
                     }
@@ -1408,8 +1408,8 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         /// </summary>
         public bool GetEchoReserve(EchoInfo echoinfo, out int echoreserve)
         {
-            bool flag = false;
-            int num2 = 0;
+            bool hasLimit = false;
+            int limit = 0;
             echoreserve = 0;
             if ((this.m_EchoSuppression != 0) && (this.m_SuppressionAreaList != null))
             {
@@ -1417,80 +1417,80 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                 {
                     // The area bounds are inclusive at both ends. Unused areas still match here,
                     // but an Amplitude of 0 never raises the limit.
-                    if (((echoinfo.Distance >= area.StartPoint) && (echoinfo.Distance <= (area.StartPoint + area.Length))) && (area.Amplitude > num2))
+                    if (((echoinfo.Distance >= area.StartPoint) && (echoinfo.Distance <= (area.StartPoint + area.Length))) && (area.Amplitude > limit))
                     {
-                        num2 = area.Amplitude;
+                        limit = area.Amplitude;
                     }
                 }
             }
             if (this.m_ThresholdInfo != null)
             {
-                int num3 = 0;
-                int ampl = 0;
+                int threshold = 0;
+                int beamWidth = 0;
                 switch (this.m_BeamWidth)
                 {
                     case 1:
-                        ampl = this.m_MediumBeamWidth;
+                        beamWidth = this.m_MediumBeamWidth;
                         break;
 
                     case 2:
-                        ampl = this.m_WideBeamWidth;
+                        beamWidth = this.m_WideBeamWidth;
                         break;
 
                     default:
-                        ampl = this.m_SmallBeamWidth;
+                        beamWidth = this.m_SmallBeamWidth;
                         break;
                 }
-                num3 = this.m_ThresholdInfo.GetThreshold(ampl);
+                threshold = this.m_ThresholdInfo.GetThreshold(beamWidth);
                 // Before DistanceNear the threshold curve does not count, so only suppression
                 // areas limit the echo there.
                 if (echoinfo.Distance >= this.m_ThresholdInfo.DistanceNear)
                 {
-                    int num4 = 0;
-                    int num5 = 0;
+                    int distanceoffset = 0;
+                    int thresholdAtEcho = 0;
                     // These are the same curve points as in DrawThresholdLine. Keep both in step
                     // so the reserve matches the drawn line.
-                    num4 = this.m_ThresholdInfo.DistanceNear + ((int) ((((float) (num3 - this.m_ThresholdInfo.Sensitivity)) * 1000f) / ((float) this.m_ThresholdInfo.SlopeNear) + 0.5f));
-                    if (num4 < this.m_ThresholdInfo.DistanceFar)
+                    distanceoffset = this.m_ThresholdInfo.DistanceNear + ((int) ((((float) (threshold - this.m_ThresholdInfo.Sensitivity)) * 1000f) / ((float) this.m_ThresholdInfo.SlopeNear) + 0.5f));
+                    if (distanceoffset < this.m_ThresholdInfo.DistanceFar)
                     {
-                        if (echoinfo.Distance < num4)
+                        if (echoinfo.Distance < distanceoffset)
                         {
-                            num5 = num3 - ((int) ((((float) (echoinfo.Distance - this.m_ThresholdInfo.DistanceNear)) / 1000f) * ((float) this.m_ThresholdInfo.SlopeNear) + 0.5f));
+                            thresholdAtEcho = threshold - ((int) ((((float) (echoinfo.Distance - this.m_ThresholdInfo.DistanceNear)) / 1000f) * ((float) this.m_ThresholdInfo.SlopeNear) + 0.5f));
                         }
                         else
                         {
-                            num5 = this.m_ThresholdInfo.Sensitivity;
+                            thresholdAtEcho = this.m_ThresholdInfo.Sensitivity;
                         }
                     }
                     else if (echoinfo.Distance < this.m_ThresholdInfo.DistanceFar)
                     {
-                        num5 = num3 - ((int) ((((float) (echoinfo.Distance - this.m_ThresholdInfo.DistanceNear)) / 1000f) * ((float) this.m_ThresholdInfo.SlopeNear) + 0.5f));
+                        thresholdAtEcho = threshold - ((int) ((((float) (echoinfo.Distance - this.m_ThresholdInfo.DistanceNear)) / 1000f) * ((float) this.m_ThresholdInfo.SlopeNear) + 0.5f));
                     }
                     else
                     {
-                        int num6 = num3 - ((int) ((((float) (this.m_ThresholdInfo.DistanceFar - this.m_ThresholdInfo.DistanceNear)) / 1000f) * ((float) this.m_ThresholdInfo.SlopeNear) + 0.5f));
-                        int num7 = this.m_ThresholdInfo.DistanceFar + ((int) ((((float) (num6 - this.m_ThresholdInfo.Sensitivity)) * 1000f) / ((float) this.m_ThresholdInfo.SlopeFar) + 0.5f));
-                        if (echoinfo.Distance < num7)
+                        int offsetFar = threshold - ((int) ((((float) (this.m_ThresholdInfo.DistanceFar - this.m_ThresholdInfo.DistanceNear)) / 1000f) * ((float) this.m_ThresholdInfo.SlopeNear) + 0.5f));
+                        int offsetSensitivity = this.m_ThresholdInfo.DistanceFar + ((int) ((((float) (offsetFar - this.m_ThresholdInfo.Sensitivity)) * 1000f) / ((float) this.m_ThresholdInfo.SlopeFar) + 0.5f));
+                        if (echoinfo.Distance < offsetSensitivity)
                         {
-                            num5 = num6 - ((int) ((((float) (echoinfo.Distance - this.m_ThresholdInfo.DistanceFar)) / 1000f) * ((float) this.m_ThresholdInfo.SlopeFar) + 0.5f));
+                            thresholdAtEcho = offsetFar - ((int) ((((float) (echoinfo.Distance - this.m_ThresholdInfo.DistanceFar)) / 1000f) * ((float) this.m_ThresholdInfo.SlopeFar) + 0.5f));
                         }
                         else
                         {
-                            num5 = this.m_ThresholdInfo.Sensitivity;
+                            thresholdAtEcho = this.m_ThresholdInfo.Sensitivity;
                         }
                     }
-                    if (num5 > num2)
+                    if (thresholdAtEcho > limit)
                     {
-                        num2 = num5;
+                        limit = thresholdAtEcho;
                     }
                 }
             }
-            if (num2 > 0)
+            if (limit > 0)
             {
-                echoreserve = echoinfo.Amplitude - num2;
-                flag = true;
+                echoreserve = echoinfo.Amplitude - limit;
+                hasLimit = true;
             }
-            return flag;
+            return hasLimit;
         }
 
         /// <summary>
