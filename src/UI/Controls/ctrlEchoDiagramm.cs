@@ -742,10 +742,10 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            bool flag = false;
+            bool changed = false;
             if (this.m_SelectedSuppressionAreaXChanged)
             {
-                flag = true;
+                changed = true;
                 this.m_SelectedSuppressionAreaXChanged = false;
                 foreach (SuppressionArea area in this.m_SelectedSuppressionAreaList)
                 {
@@ -759,7 +759,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             }
             if (this.m_SelectedSuppressionAreaYChanged)
             {
-                flag = true;
+                changed = true;
                 this.m_SelectedSuppressionAreaYChanged = false;
                 foreach (SuppressionArea area2 in this.m_SelectedSuppressionAreaList)
                 {
@@ -769,7 +769,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                     base.WriteVariable(enumDataset.Mem, "VarSuppressionAmplitude" + area2.Index, area2.Amplitude);
                 }
             }
-            if (flag)
+            if (changed)
             {
                 base.Invalidate();
             }
@@ -795,9 +795,9 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             {
                 case MouseButtons.Left:
                     {
-                        bool flag = false;
-                        bool flag2 = false;
-                        bool flag3 = false;
+                        bool hit = false;
+                        bool redraw = false;
+                        bool sizePointHit = false;
                         lock (this.m_EchoArrayList)
                         {
                             foreach (KeyValuePair<int, EchoInfoCalc> pair in this.m_EchoInfoCalcList)
@@ -809,15 +809,15 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                                 if (rect.Contains(e.X, e.Y))
                                 {
                                     this.m_SelectedEchoIndex = this.m_EchoInfoCalcList.IndexOfKey(pair.Key);
-                                    flag = true;
+                                    hit = true;
                                     break;
                                 }
                             }
                         }
-                        if (flag)
+                        if (hit)
                         {
                             this.OnSelectedEchoInfoChanged(new EventArgs());
-                            flag2 = true;
+                            redraw = true;
                         }
                         if (this.m_SelectionSizePointList != null)
                         {
@@ -828,16 +828,16 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                                     // A copy of the handle is kept, so later recomputation of the
                                     // handle list does not change the one being dragged.
                                     this.m_SelectedSizePoint = new SizePoint(point2.Point, point2.SizeDirection);
-                                    flag3 = true;
+                                    sizePointHit = true;
                                     break;
                                 }
                             }
                         }
                         // Area selection is tried only when no handle was hit. Otherwise a click
                         // on a handle could also select the area under it.
-                        if (!flag3)
+                        if (!sizePointHit)
                         {
-                            flag = false;
+                            hit = false;
                             for (int i = 0; i < this.m_SuppressionAreaList.Count; i++)
                             {
                                 SuppressionArea area = this.m_SuppressionAreaList[i];
@@ -854,7 +854,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                                     {
                                         if (HitUtil.PointInLine(list[j], list[j + 1], e.Location, 1.5f))
                                         {
-                                            flag = true;
+                                            hit = true;
                                             // Shift adds the area to the current selection, if
                                             // there is one.
                                             if (!this.m_ShiftKey || this.m_SelectedSuppressionAreaList == null)
@@ -866,19 +866,19 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                                         }
                                     }
                                 }
-                                if (flag)
+                                if (hit)
                                 {
                                     this.CalculateDrawingAreas();
                                     this.OnSelectedSuppressionAreaChanged(e);
                                 }
-                                if (flag)
+                                if (hit)
                                 {
-                                    flag2 = true;
+                                    redraw = true;
                                     break;
                                 }
                             }
                         }
-                        if (flag2)
+                        if (redraw)
                         {
                             base.Invalidate();
                         }
@@ -910,39 +910,39 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         /// </summary>
         private void MenuMergeAreas_Click(object sender, EventArgs e)
         {
-            int num = -1;
-            int num2 = 0x7fffffff;
-            int num3 = 0;
-            int num4 = 0;
-            List<SuppressionArea> list = new List<SuppressionArea>();
+            int mergedIndex = -1;
+            int lowestStart = int.MaxValue;
+            int end = 0;
+            int maxAmplitude = 0;
+            List<SuppressionArea> selectedAreas = new List<SuppressionArea>();
             foreach (SuppressionArea area in this.m_SelectedSuppressionAreaList)
             {
-                list.Add(area);
+                selectedAreas.Add(area);
                 // Widest end and highest amplitude over all selected areas. Example: 100+50 and
                 // 120+80 with amplitudes 30 and 45 give end 200 and amplitude 45.
-                if ((area.StartPoint + area.Length) > num3)
+                if ((area.StartPoint + area.Length) > end)
                 {
-                    num3 = area.StartPoint + area.Length;
+                    end = area.StartPoint + area.Length;
                 }
-                if (area.Amplitude > num4)
+                if (area.Amplitude > maxAmplitude)
                 {
-                    num4 = area.Amplitude;
+                    maxAmplitude = area.Amplitude;
                 }
-                if (area.StartPoint < num2)
+                if (area.StartPoint < lowestStart)
                 {
-                    num = area.Index;
-                    num2 = area.StartPoint;
+                    mergedIndex = area.Index;
+                    lowestStart = area.StartPoint;
                 }
             }
             this.m_SelectedSuppressionAreaList = new List<SuppressionArea>();
-            foreach (SuppressionArea area2 in list)
+            foreach (SuppressionArea area2 in selectedAreas)
             {
                 // The surviving area takes the merged values. The other areas get -1 on
                 // ButtonClearSuppressionArea, while the Delete key writes 1.
-                if (area2.Index == num)
+                if (area2.Index == mergedIndex)
                 {
-                    area2.Amplitude = num4;
-                    area2.Length = num3 - area2.StartPoint;
+                    area2.Amplitude = maxAmplitude;
+                    area2.Length = end - area2.StartPoint;
                     base.WriteVariable(enumDataset.Mem, "VarSuppressionAmplitude" + area2.Index, area2.Amplitude);
                     base.WriteVariable(enumDataset.Mem, "VarSuppressionLength" + area2.Index, area2.Length);
                 }
