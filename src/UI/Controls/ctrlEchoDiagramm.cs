@@ -1084,23 +1084,20 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             // The ten areas' variables are consecutive VAR values from 0xf3, three per area in the
             // order start point, amplitude, length. UIDataItem_Update relies on that order in its
             // switch on j.
-            int num = 0xf3;
+            int currentVar = (int) VAR.VarSuppressionStartPoint1;
             this.m_SuppressionAreaList = new List<SuppressionArea>();
             this.m_SuppressionAreaVarList = new List<List<string>>();
             for (int i = 1; i <= 10; i++)
             {
-                List<string> list1 = new List<string>();
+                List<string> areaVarList = new List<string>();
                 this.m_SuppressionAreaList.Add(new SuppressionArea(i));
-                string item = ((VAR) num++).ToString();
-                list1.Add(item);
-                item = ((VAR) num++).ToString();
-                list1.Add(item);
-                item = ((VAR) num++).ToString();
-                list1.Add(item);
-                this.m_SuppressionAreaVarList.Add(list1);
-                foreach (string str2 in list1)
+                areaVarList.Add(((VAR) currentVar++).ToString());
+                areaVarList.Add(((VAR) currentVar++).ToString());
+                areaVarList.Add(((VAR) currentVar++).ToString());
+                this.m_SuppressionAreaVarList.Add(areaVarList);
+                foreach (string variableName in areaVarList)
                 {
-                    base.DisplayManager.AddUIDataItem(enumDataset.Mem, str2, new BaseUI.General.Action<UIDataItem, enumVarAttribute>(this.UIDataItem_Update), new enumVarAttribute[1]);
+                    base.DisplayManager.AddUIDataItem(enumDataset.Mem, variableName, new BaseUI.General.Action<UIDataItem, enumVarAttribute>(this.UIDataItem_Update), new enumVarAttribute[1]);
                 }
             }
         }
@@ -1122,11 +1119,11 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             }
             else
             {
-                bool flag = false;
+                bool changed = false;
                 if (item.VariableName == VAR.VarRangeMax.ToString())
                 {
                     this.m_RangeMax = ToolFunctions.ToInt(item.Value);
-                    flag = true;
+                    changed = true;
                 }
                 else if (item.VariableName == VAR.VarThresholdInfo.ToString())
                 {
@@ -1134,16 +1131,16 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                     // matching the connection state is used. An empty string removes the line.
                     if (((item.Dataset == enumDataset.Mem) && !base.Connected) || ((item.Dataset == enumDataset.Dev) && base.Connected))
                     {
-                        string str = item.Value.ToString();
-                        if (str == "")
+                        string thresholdText = item.Value.ToString();
+                        if (thresholdText == "")
                         {
                             this.m_ThresholdInfo = null;
                         }
                         else
                         {
-                            this.m_ThresholdInfo = new ThresholdInfo(str);
+                            this.m_ThresholdInfo = new ThresholdInfo(thresholdText);
                         }
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else if (item.VariableName == VAR.VarBeamWidth.ToString())
@@ -1151,7 +1148,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                     if (((item.Dataset == enumDataset.Mem) && !base.Connected) || ((item.Dataset == enumDataset.Dev) && base.Connected))
                     {
                         this.m_BeamWidth = Convert.ToInt32(item.Value);
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else if (item.VariableName == VAR.VarSmallBeamWidth.ToString())
@@ -1159,7 +1156,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                     if (((item.Dataset == enumDataset.Mem) && !base.Connected) || ((item.Dataset == enumDataset.Dev) && base.Connected))
                     {
                         this.m_SmallBeamWidth = Convert.ToInt32(item.Value);
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else if (item.VariableName == VAR.VarMediumBeamWidth.ToString())
@@ -1167,7 +1164,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                     if (((item.Dataset == enumDataset.Mem) && !base.Connected) || ((item.Dataset == enumDataset.Dev) && base.Connected))
                     {
                         this.m_MediumBeamWidth = Convert.ToInt32(item.Value);
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else if (item.VariableName == VAR.VarWideBeamWidth.ToString())
@@ -1175,7 +1172,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                     if (((item.Dataset == enumDataset.Mem) && !base.Connected) || ((item.Dataset == enumDataset.Dev) && base.Connected))
                     {
                         this.m_WideBeamWidth = Convert.ToInt32(item.Value);
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else if (item.VariableName == VAR.VarEchoArray.ToString())
@@ -1184,20 +1181,20 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                     // rebuilt from scratch. Lines that fail to parse are skipped.
                     if ((item.Dataset == enumDataset.Mem) && !base.Connected)
                     {
-                        string str2 = item.Value.ToString();
-                        if (str2 != "")
+                        string samples = item.Value.ToString();
+                        if (samples != "")
                         {
-                            string[] strArray = str2.Split(new char[] { '\n' });
+                            string[] sampleLines = samples.Split(new char[] { '\n' });
                             this.m_EchoArrayList.Clear();
                             this.m_EchoInfoCalcList.Clear();
                             this.m_SelectedEchoIndex = 0;
-                            foreach (string str3 in strArray)
+                            foreach (string sample in sampleLines)
                             {
-                                if (str3 != "")
+                                if (sample != "")
                                 {
                                     try
                                     {
-                                        this.AddEchoArrayEntry(str3);
+                                        this.AddEchoArrayEntry(sample);
                                     }
                                     catch
                                     {
@@ -1207,25 +1204,25 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                         }
                         this.OnEchoArrayListChanged(new EventArgs());
                         this.OnSelectedEchoInfoChanged(new EventArgs());
-                        flag = true;
+                        changed = true;
                     }
                     else if ((item.Dataset == enumDataset.Dev) && base.Connected)
                     {
                         // Online, each Dev update is one new sample. An empty value clears the
                         // history.
-                        string str4 = item.Value.ToString();
-                        if (str4 == "")
+                        string sample = item.Value.ToString();
+                        if (sample == "")
                         {
                             this.m_EchoArrayList.Clear();
                             this.m_EchoInfoCalcList.Clear();
                         }
                         else
                         {
-                            this.AddEchoArrayEntry(str4);
+                            this.AddEchoArrayEntry(sample);
                         }
                         this.OnEchoArrayListChanged(new EventArgs());
                         this.OnSelectedEchoInfoChanged(new EventArgs());
-                        flag = true;
+                        changed = true;
                     }
                 }
                 else if (item.VariableName == VAR.VarAutoAmplitudeOffset.ToString())
@@ -1241,67 +1238,67 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                 else if (item.VariableName == VAR.VarEchoSuppression.ToString())
                 {
                     this.m_EchoSuppression = Convert.ToInt32(item.Value);
-                    flag = true;
+                    changed = true;
                 }
                 else if (item.VariableName == VAR.VarEchoDisplayMode.ToString())
                 {
                     this.m_EchoDisplayMode = Convert.ToInt32(item.Value);
-                    flag = true;
+                    changed = true;
                 }
                 else
                 {
                     // Remaining names are checked against the ten areas' variables. A repaint
                     // happens only when a value actually changed.
-                    bool flag2 = false;
+                    bool found = false;
                     for (int i = 0; i < 10; i++)
                     {
-                        List<string> list = this.m_SuppressionAreaVarList[i];
+                        List<string> areaVarList = this.m_SuppressionAreaVarList[i];
                         SuppressionArea area = this.m_SuppressionAreaList[i];
                         for (int j = 0; j < 3; j++)
                         {
-                            if (list[j] == item.VariableName)
+                            if (areaVarList[j] == item.VariableName)
                             {
-                                int num3 = Convert.ToInt32(item.Value);
-                                flag2 = true;
+                                int value = Convert.ToInt32(item.Value);
+                                found = true;
                                 switch (j)
                                 {
                                     case 0:
-                                        if (area.StartPoint != num3)
+                                        if (area.StartPoint != value)
                                         {
-                                            area.StartPoint = num3;
-                                            flag = true;
+                                            area.StartPoint = value;
+                                            changed = true;
                                         }
                                         break;
 
                                     case 1:
-                                        if (area.Amplitude != num3)
+                                        if (area.Amplitude != value)
                                         {
-                                            area.Amplitude = num3;
-                                            flag = true;
+                                            area.Amplitude = value;
+                                            changed = true;
                                         }
                                         break;
 
                                     case 2:
-                                        if (area.Length != num3)
+                                        if (area.Length != value)
                                         {
-                                            area.Length = num3;
-                                            flag = true;
+                                            area.Length = value;
+                                            changed = true;
                                         }
                                         break;
                                 }
                             }
-                            if (flag2)
+                            if (found)
                             {
                                 break;
                             }
                         }
-                        if (flag2)
+                        if (found)
                         {
                             break;
                         }
                     }
                 }
-                if (flag)
+                if (changed)
                 {
                     this.SetScale();
                     base.Invalidate();
