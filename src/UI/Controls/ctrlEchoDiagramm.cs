@@ -416,18 +416,17 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         /// </summary>
         private void DrawEchos(Graphics gr)
         {
-            SortedList<int, EchoInfoCalc> echoInfoCalcList = this.m_EchoInfoCalcList;
-            lock (echoInfoCalcList)
+            lock (this.m_EchoInfoCalcList)
             {
                 if ((this.m_EchoInfoCalcList != null) && (this.m_EchoInfoCalcList.Count > 0))
                 {
                     gr.SetClip(this.m_ClipRectangle);
-                    Color color = Color.Red;
-                    Color color2 = Color.LightPink;
-                    Color color3 = Color.Black;
-                    Color color4 = Color.FromArgb(100, 100, 100);
-                    Color color5 = Color.FromArgb(170, 170, 170);
-                    Color color6 = Color.FromArgb(70, 70, 70);
+                    Color selectedColor = Color.Red;
+                    Color selectedRangeColor = Color.LightPink;
+                    Color unsuppressedColor = Color.Black;
+                    Color unsuppressedRangeColor = Color.FromArgb(100, 100, 100);
+                    Color suppressedRangeColor = Color.FromArgb(170, 170, 170);
+                    Color suppressedColor = Color.FromArgb(70, 70, 70);
                     // The user-selected echo is drawn first, as a wide light bar 5 px taller than
                     // its maximum, so the echo lines paint over it.
                     for (int j = 0; j < this.m_EchoInfoCalcList.Count; j++)
@@ -435,7 +434,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                         EchoInfoCalc calc = this.m_EchoInfoCalcList[this.m_EchoInfoCalcList.Keys[j]];
                         if (this.m_SelectedEchoIndex == j)
                         {
-                            using (Pen pen = new Pen(Color.FromArgb(220, 220, 220), (this.m_ScaleX - 1f) + ((float) 10)))
+                            using (Pen pen = new Pen(Color.FromArgb(220, 220, 220), (this.m_ScaleX - 1f) + 10f))
                             {
                                 Point point = this.GetPoint(calc.Distance, 0, true, true);
                                 Point point2 = this.GetPoint(calc.Distance, calc.MaxAmplitude, true, true);
@@ -452,45 +451,45 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                     {
                         width = 0.1f;
                     }
-                    using (Pen pen2 = new Pen(color, width))
+                    using (Pen selectedPen = new Pen(selectedColor, width))
                     {
-                        using (Pen pen3 = new Pen(color3, width))
+                        using (Pen unsuppressedPen = new Pen(unsuppressedColor, width))
                         {
-                            using (Pen pen4 = new Pen(color6, width))
+                            using (Pen suppressedPen = new Pen(suppressedColor, width))
                             {
                                 for (int k = 0; k < this.m_EchoInfoCalcList.Count; k++)
                                 {
                                     EchoInfoCalc calc2 = this.m_EchoInfoCalcList[this.m_EchoInfoCalcList.Keys[k]];
                                     if (calc2.MaxAmplitude != calc2.MinAmplitude)
                                     {
-                                        Color color7 = color5;
+                                        Color rangeColor = suppressedRangeColor;
                                         if (k == this.m_SelectedDistanceEchoIndex)
                                         {
-                                            color7 = color2;
+                                            rangeColor = selectedRangeColor;
                                         }
                                         else if (calc2.IsSuppressed == 0)
                                         {
-                                            color7 = color4;
+                                            rangeColor = unsuppressedRangeColor;
                                         }
-                                        using (Pen pen5 = new Pen(color7, width))
+                                        using (Pen pen5 = new Pen(rangeColor, width))
                                         {
                                             Point point4 = this.GetPoint(calc2.Distance, 0, true, true);
                                             Point point5 = this.GetPoint(calc2.Distance, calc2.MaxAmplitude, true, true);
                                             gr.DrawLine(pen5, point4, point5);
                                         }
                                     }
-                                    Pen pen6 = pen4;
+                                    Pen barPen = suppressedPen;
                                     if (k == this.m_SelectedDistanceEchoIndex)
                                     {
-                                        pen6 = pen2;
+                                        barPen = selectedPen;
                                     }
                                     else if (calc2.IsSuppressed == 0)
                                     {
-                                        pen6 = pen3;
+                                        barPen = unsuppressedPen;
                                     }
                                     Point point6 = this.GetPoint(calc2.Distance, 0, true, true);
                                     Point point7 = this.GetPoint(calc2.Distance, calc2.MinAmplitude, true, true);
-                                    gr.DrawLine(pen6, point6, point7);
+                                    gr.DrawLine(barPen, point6, point7);
                                 }
                             }
                         }
