@@ -71,7 +71,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         private string m_LabelAmplitude = "";
         private string m_LabelEchoDistance = "";
         private string m_LabelSampleCount = "";
-        private int m_RangeMax = 0x1f4;
+        private int m_RangeMax = 500;
         private int m_EchoSuppression;
         private int m_EchoDisplayMode;
         private int m_Zoom = 100;
@@ -307,7 +307,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         {
             if (this.m_ThresholdInfo != null)
             {
-                Color color = Color.FromArgb(100, 0x73, 140);
+                Color color = Color.FromArgb(100, 115, 140);
                 gr.SetClip(this.m_ClipRectangle);
                 using (Pen pen = new Pen(color, 3f))
                 {
@@ -377,7 +377,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             {
                 Color color = Color.FromArgb(200, 140, 100);
                 gr.SetClip(this.m_ClipRectangle);
-                using (Pen pen = new Pen(color, 3f))
+                using (Pen pen = new Pen(color, CAREALINEWIDTH))
                 {
                     for (int i = 0; i < this.m_SuppressionAreaList.Count; i++)
                     {
