@@ -612,7 +612,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);
-            Cursor arrow = Cursors.Arrow;
+            Cursor cursor = Cursors.Arrow;
             // OnMouseMove reads m_SelectionSizePointList without a null check, so the list must
             // exist before mouse events arrive. CalculateDrawingAreas, called from SetScale on
             // resize, creates it.
@@ -620,11 +620,11 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             {
                 if (point.Contains(e.Location))
                 {
-                    arrow = point.SizeCursor;
+                    cursor = point.SizeCursor;
                     break;
                 }
             }
-            base.Cursor = arrow;
+            base.Cursor = cursor;
             switch (this.m_MouseDown)
             {
                 case MouseButtons.Left:
@@ -1346,12 +1346,12 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         {
             get
             {
-                int num = 0;
+                int index = 0;
                 if ((this.m_SelectedSuppressionAreaList != null) && (this.m_SelectedSuppressionAreaList.Count > 0))
                 {
-                    num = this.m_SelectedSuppressionAreaList[0].Index;
+                    index = this.m_SelectedSuppressionAreaList[0].Index;
                 }
-                return num;
+                return index;
             }
             // 0 clears the selection. 1–10 select that area alone. Other values leave the
             // selection unchanged but still redraw.
@@ -1573,17 +1573,17 @@ namespace SELBERO.PF.UCL2M.UI.Controls
 
         public void ResetEchoArray()
         {
-            bool flag = false;
+            bool cleared = false;
             lock (this.m_EchoArrayList)
             {
                 if (this.m_EchoArrayList.Count > 0)
                 {
                     this.m_EchoArrayList.Clear();
                     this.m_EchoInfoCalcList.Clear();
-                    flag = true;
+                    cleared = true;
                 }
             }
-            if (flag)
+            if (cleared)
             {
                 this.OnEchoArrayListChanged(new EventArgs());
                 this.OnSelectedEchoInfoChanged(new EventArgs());
