@@ -31,15 +31,15 @@ namespace SELBERO.PF.UCL2M.Dtm
             if (data.Length >= 17)
             {
                 int idx = 0;
-                this.SlopeNear = (int)data[idx++];
+                this.SlopeNear = data[idx++];
                 this.DistanceNear = ToolFunctions.MakeWord(data[idx], data[idx + 1]);
                 idx += 2;
-                this.SlopeFar = (int)data[idx++];
+                this.SlopeFar = data[idx++];
                 this.DistanceFar = ToolFunctions.MakeWord(data[idx], data[idx + 1]);
                 idx += 2;
                 for (int n = 0; n < 10; n += 1)
                 {
-                    ThresholdOffset[n] = (int)data[idx++];
+                    ThresholdOffset[n] = data[idx++];
                 }
                 this.Sensitivity = data[idx++];
 
