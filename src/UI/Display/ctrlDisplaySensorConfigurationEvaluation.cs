@@ -501,14 +501,14 @@ namespace SELBERO.PF.UCL2M.UI.Display
             base.OnInitialised();
             // Subscribes only to the beam width variable. The handler still checks the name, so a
             // later subscription to another variable is ignored unless a branch is added for it.
-            base.DisplayManager.AddUIDataItem(enumDataset.General, VAR.VarBeamWidth.ToString(), new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update), new enumVarAttribute[1]);
+            base.DisplayManager.AddUIDataItem(enumDataset.General, VAR.VarBeamWidth.ToString(), new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(this.UIDataItem_Update), new enumVarAttribute[1]);
         }
 
         /// <summary>
         /// Called by the display manager when the beam width value changes, possibly from a worker
         /// thread. Exactly one of the three beam width labels ends up bold.
         /// </summary>
-        private void UIDatatItem_Update(UIDataItem item, enumVarAttribute attribute)
+        private void UIDataItem_Update(UIDataItem item, enumVarAttribute attribute)
         {
             // Updates can arrive after the control is closed; touching a disposed control or
             // calling BeginInvoke on it would throw.
@@ -518,36 +518,36 @@ namespace SELBERO.PF.UCL2M.UI.Display
                 {
                     // Re-posts the same call onto the UI thread and returns at once; the label
                     // update then runs on that second pass.
-                    base.BeginInvoke(new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update), new object[] { item, attribute });
+                    base.BeginInvoke(new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(this.UIDataItem_Update), new object[] { item, attribute });
                 }
                 else if (item.VariableName == VAR.VarBeamWidth.ToString())
                 {
-                    int num = ToolFunctions.ToInt(item.Value);
-                    bool labelBold = false;
-                    bool flag2 = false;
-                    bool flag3 = false;
+                    int beamWidth = ToolFunctions.ToInt(item.Value);
+                    bool smallBold = false;
+                    bool mediumBold = false;
+                    bool wideBold = false;
                     // 1 bolds the medium label and 2 the wide label. Any other number, including 0
                     // or a value that does not convert, falls to the default and bolds the small
                     // label.
-                    switch (num)
+                    switch (beamWidth)
                     {
                         case 1:
-                            flag2 = true;
+                            mediumBold = true;
                             break;
 
                         case 2:
-                            flag3 = true;
+                            wideBold = true;
                             break;
 
                         default:
-                            labelBold = true;
+                            smallBold = true;
                             break;
                     }
                     // All three labels are assigned every time, so the previous bold label is
                     // cleared without tracking the old value.
-                    this.ctrlVarSmallBeamWidth.LabelBold = labelBold;
-                    this.ctrlVarMediumBeamWidth.LabelBold = flag2;
-                    this.ctrlVarWideBeamWidth.LabelBold = flag3;
+                    this.ctrlVarSmallBeamWidth.LabelBold = smallBold;
+                    this.ctrlVarMediumBeamWidth.LabelBold = mediumBold;
+                    this.ctrlVarWideBeamWidth.LabelBold = wideBold;
                 }
             }
         }
