@@ -263,26 +263,26 @@ namespace SELBERO.PF.UCL2M.UI.Display {
             base.OnInitialised();
             // The grid's visibility follows the Visible attribute of the cycle-time label
             // variable, and the two column captions follow their variables' labels.
-            base.DisplayManager.AddUIDataItem(enumDataset.Peek, VAR.LabelSyncCycleTime.ToString(), new Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update), new enumVarAttribute[] { enumVarAttribute.Visible });
-            base.DisplayManager.AddUIDataItem(enumDataset.Peek, VAR.LabelColSyncGroup.ToString(), new Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update), new enumVarAttribute[] { enumVarAttribute.Label });
-            base.DisplayManager.AddUIDataItem(enumDataset.Peek, VAR.LabelColCycleTime.ToString(), new Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update), new enumVarAttribute[] { enumVarAttribute.Label });
+            base.DisplayManager.AddUIDataItem(enumDataset.Peek, VAR.LabelSyncCycleTime.ToString(), new Action<UIDataItem, enumVarAttribute>(this.UIDataItem_Update), new enumVarAttribute[] { enumVarAttribute.Visible });
+            base.DisplayManager.AddUIDataItem(enumDataset.Peek, VAR.LabelColSyncGroup.ToString(), new Action<UIDataItem, enumVarAttribute>(this.UIDataItem_Update), new enumVarAttribute[] { enumVarAttribute.Label });
+            base.DisplayManager.AddUIDataItem(enumDataset.Peek, VAR.LabelColCycleTime.ToString(), new Action<UIDataItem, enumVarAttribute>(this.UIDataItem_Update), new enumVarAttribute[] { enumVarAttribute.Label });
             // new enumVarAttribute[1] holds one element with the enum's default value. The
             // validation variable and each cycle-time variable are registered with that single
             // attribute.
-            base.DisplayManager.AddUIDataItem(enumDataset.Peek, VAR.VarValidateVariable.ToString(), new Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update), new enumVarAttribute[1]);
+            base.DisplayManager.AddUIDataItem(enumDataset.Peek, VAR.VarValidateVariable.ToString(), new Action<UIDataItem, enumVarAttribute>(this.UIDataItem_Update), new enumVarAttribute[1]);
             foreach (CycleTimeItem item in this.m_CycleTimeItemList) {
-                base.DisplayManager.AddUIDataItem(enumDataset.Peek, item.Variable.ToString(), new Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update), new enumVarAttribute[1]);
+                base.DisplayManager.AddUIDataItem(enumDataset.Peek, item.Variable.ToString(), new Action<UIDataItem, enumVarAttribute>(this.UIDataItem_Update), new enumVarAttribute[1]);
             }
         }
 
-        private void UIDatatItem_Update(UIDataItem item, enumVarAttribute attribute) {
+        private void UIDataItem_Update(UIDataItem item, enumVarAttribute attribute) {
             // Updates can arrive after the control is disposed. Touching the grid then would fail,
             // so they are dropped.
             if (!base.IsDisposed) {
                 // Updates may come from a non-UI thread. They are re-posted to the UI thread,
                 // which repeats the disposed check before any control is touched.
                 if (base.InvokeRequired) {
-                    base.BeginInvoke(new Action<UIDataItem, enumVarAttribute>(this.UIDatatItem_Update), new object[] { item, attribute });
+                    base.BeginInvoke(new Action<UIDataItem, enumVarAttribute>(this.UIDataItem_Update), new object[] { item, attribute });
                 } else if (item.VariableName == VAR.LabelSyncCycleTime.ToString()) {
                     this.gridData.Visible = item.IsVisible;
                 } else if (item.VariableName == VAR.LabelColSyncGroup.ToString()) {
@@ -343,7 +343,7 @@ namespace SELBERO.PF.UCL2M.UI.Display {
                 }
                 // An edited cycle time is stored in the row, written to its own variable, and then
                 // sent as "VALIDATE:<variable>=<value>". The device answers on the same variable
-                // with an UPDATE message, which UIDatatItem_Update applies to the grid.
+                // with an UPDATE message, which UIDataItem_Update applies to the grid.
                 if (e.IsSetData && (e.Column.FieldName == "gridColCycleTime")) {
                     row.CycleTime = (int)e.Value;
                     base.WriteVariable(enumDataset.Peek, row.Variable.ToString(), row.CycleTime);
