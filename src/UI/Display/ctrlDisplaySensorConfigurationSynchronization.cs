@@ -290,19 +290,19 @@ namespace SELBERO.PF.UCL2M.UI.Display {
                 } else if (item.VariableName == VAR.LabelColCycleTime.ToString()) {
                     this.gridColCycleTime.Caption = item.Label;
                 } else if (item.VariableName == VAR.VarValidateVariable.ToString()) {
-                    string str = item.Value.ToString();
+                    string message = item.Value.ToString();
                     // The validation reply has the form "UPDATE:<variable>=<value>". NextString
-                    // takes the text before the separator and leaves the rest in str, so after
-                    // both calls str holds only the value. Replies with any other prefix are
+                    // takes the text before the separator and leaves the rest in message, so after
+                    // both calls message holds only the value. Replies with any other prefix are
                     // ignored.
-                    if (ToolFunctions.NextString(ref str, ":") == "UPDATE") {
-                        string str2 = ToolFunctions.NextString(ref str, "=");
-                        foreach (CycleTimeItem item2 in this.m_CycleTimeItemList) {
-                            if (item2.Variable.ToString() == str2) {
+                    if (ToolFunctions.NextString(ref message, ":") == "UPDATE") {
+                        string variableName = ToolFunctions.NextString(ref message, "=");
+                        foreach (CycleTimeItem row in this.m_CycleTimeItemList) {
+                            if (row.Variable.ToString() == variableName) {
                                 // Convert.ToInt32 throws on a value that is not an integer. If the
                                 // variable name matches no row, nothing changes and the grid is
                                 // not refreshed.
-                                item2.CycleTime = Convert.ToInt32(str);
+                                row.CycleTime = Convert.ToInt32(message);
                                 this.gridData.RefreshDataSource();
                                 return;
                             }
@@ -312,9 +312,9 @@ namespace SELBERO.PF.UCL2M.UI.Display {
                     // Any other item is taken to be one of the per-group cycle-time variables
                     // registered in OnInitialised. Its value must be boxed as an int, or the cast
                     // throws.
-                    foreach (CycleTimeItem item2 in this.m_CycleTimeItemList) {
-                        if (item2.Variable.ToString() == item.VariableName) {
-                            item2.CycleTime = (int)item.Value;
+                    foreach (CycleTimeItem row in this.m_CycleTimeItemList) {
+                        if (row.Variable.ToString() == item.VariableName) {
+                            row.CycleTime = (int)item.Value;
                             this.gridData.RefreshDataSource();
                             return;
                         }
@@ -347,8 +347,7 @@ namespace SELBERO.PF.UCL2M.UI.Display {
                 if (e.IsSetData && (e.Column.FieldName == "gridColCycleTime")) {
                     row.CycleTime = (int)e.Value;
                     base.WriteVariable(enumDataset.Peek, row.Variable.ToString(), row.CycleTime);
-                    string str = "VALIDATE:" + row.Variable.ToString() + "=" + e.Value.ToString();
-                    base.WriteVariable(enumDataset.Peek, VAR.VarValidateVariable.ToString(), str);
+                    base.WriteVariable(enumDataset.Peek, VAR.VarValidateVariable.ToString(), "VALIDATE:" + row.Variable.ToString() + "=" + e.Value.ToString());
                 }
             }
         }
