@@ -23,7 +23,6 @@ namespace SELBERO.PF.UCL2M.UI.Display {
 
     [ComVisible(false)]
     public class ctrlDisplaySensorConfigurationSynchronization : ctrlBaseDisplayControl {
-        // Fields
         private List<CycleTimeItem> m_CycleTimeItemList;
         private Container components;
         private ctrlDTMVariableControl ctrlVarSelectedSyncRole;
@@ -38,7 +37,6 @@ namespace SELBERO.PF.UCL2M.UI.Display {
         private GridColumn gridColGroup;
         private GridColumn gridColCycleTime;
 
-        // Methods
         public ctrlDisplaySensorConfigurationSynchronization()
             : base(VAR.DisplaySensorConfigurationSychronisation.ToString()) {
             this.InitializeComponent();
@@ -46,12 +44,12 @@ namespace SELBERO.PF.UCL2M.UI.Display {
             this.btHelp.VariableName = VAR.ButtonContextHelp.ToString();
             this.btHelp.Click += new EventHandler(this.btHelp_Click);
             this.m_CycleTimeItemList = new List<CycleTimeItem>();
-            // Builds one row per cycle-time variable from enum values 66 to 192 (0x42 to 0xC0),
-            // 127 rows in all. The shown group number is i - 0x42 + 1, so 66 becomes group 1 and
+            // Builds one row per cycle-time variable, VarSyncCycleTime1 to VarSyncCycleTime127 (66 to
+            // 192), 127 rows in all. The shown group number is i - 66 + 1, so 66 becomes group 1 and
             // 192 becomes group 127. The cast to VAR assumes each value in this range names a
             // cycle-time variable.
-            for (int i = 66; i <= 192; i++) {
-                this.m_CycleTimeItemList.Add(new CycleTimeItem(((i - 0x42) + 1), (VAR)i));
+            for (int i = (int)VAR.VarSyncCycleTime1; i <= (int)VAR.VarSyncCycleTime127; i++) {
+                this.m_CycleTimeItemList.Add(new CycleTimeItem(((i - (int)VAR.VarSyncCycleTime1) + 1), (VAR)i));
             }
             this.gridData.DataSource = this.m_CycleTimeItemList;
             this.gridDataView.CustomUnboundColumnData += new CustomColumnDataEventHandler(this.gridDataView_CustomUnboundColumnData);
