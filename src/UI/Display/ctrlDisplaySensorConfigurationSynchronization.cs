@@ -355,14 +355,14 @@ namespace SELBERO.PF.UCL2M.UI.Display {
             using (Brush brush = new SolidBrush(this.gridDataView.Appearance.HeaderPanel.BackColor)) {
                 e.Cache.FillRectangle(brush, bounds);
             }
-            using (Brush brush2 = new SolidBrush(Color.White)) {
+            using (Brush whiteBrush = new SolidBrush(Color.White)) {
                 // Custom header drawing: the background is filled with the header colour, then a
                 // 2-pixel white line is drawn along the bottom and a 1-pixel white line along the
                 // right edge to separate the headers.
                 Rectangle rectangle = new Rectangle(bounds.Left, (bounds.Top + bounds.Height) - 2, bounds.Width, 2);
-                e.Cache.FillRectangle(brush2, rectangle);
+                e.Cache.FillRectangle(whiteBrush, rectangle);
                 rectangle = new Rectangle((bounds.Left + bounds.Width) - 1, bounds.Top, 1, bounds.Height);
-                e.Cache.FillRectangle(brush2, rectangle);
+                e.Cache.FillRectangle(whiteBrush, rectangle);
             }
             e.Appearance.DrawString(e.Cache, e.Info.Caption, e.Info.CaptionRect);
             // Setting Handled stops the grid from drawing its default header over this one.
