@@ -1007,24 +1007,24 @@ namespace SELBERO.PF.UCL2M.UI.Display
             // In that case all areas stay deselected, and index 0 is never used to read the list.
             if (newIndex > 0)
             {
-                ctrlSupressionArea ctrlScreen = m_SuppresionList[newIndex - 1];
+                ctrlSupressionArea selectedArea = m_SuppresionList[newIndex - 1];
                 // AutoScrollPosition reads back as a negative offset, so adding it to the panel
                 // height gives the visible bottom edge in content coordinates. For example, area 4
                 // has Top 327 and Height 109, so its bottom is at 436. With the panel 231 high and
                 // scrolled to 0, 436 > 231, and the panel scrolls to 436 - 231 = 205 so the area's
                 // bottom edge becomes visible.
-                if (ctrlScreen.Top + ctrlScreen.Height > (panelSuppression.Height + panelSuppression.AutoScrollPosition.Y))
+                if (selectedArea.Top + selectedArea.Height > (panelSuppression.Height + panelSuppression.AutoScrollPosition.Y))
                 {
                     // The setter takes a positive value even though the getter returns a negative
                     // one. This is why the new position is computed from the control's own Top
                     // rather than from the current AutoScrollPosition.
-                    panelSuppression.AutoScrollPosition = new Point(0, ctrlScreen.Top + ctrlScreen.Height - panelSuppression.Height);
+                    panelSuppression.AutoScrollPosition = new Point(0, selectedArea.Top + selectedArea.Height - panelSuppression.Height);
                 }
-                else if (ctrlScreen.Top + panelSuppression.AutoScrollPosition.Y < 0)
+                else if (selectedArea.Top + panelSuppression.AutoScrollPosition.Y < 0)
                 {
-                    panelSuppression.AutoScrollPosition = new Point(0, ctrlScreen.Top);
+                    panelSuppression.AutoScrollPosition = new Point(0, selectedArea.Top);
                 }
-                ctrlScreen.SetSelected(true);
+                selectedArea.SetSelected(true);
             }
         }
 
