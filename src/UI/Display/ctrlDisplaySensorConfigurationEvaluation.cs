@@ -123,7 +123,7 @@ namespace SELBERO.PF.UCL2M.UI.Display
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(ctrlDisplaySensorConfigurationEvaluation));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(ctrlDisplaySensorConfigurationEvaluation));
             this.ctrlVarBeamWidth = new ctrlDTMVariableControl();
             this.ctrlVarMediumBeamWidth = new ctrlDTMVariableControl();
             this.ctrlVarSkipTime = new ctrlDTMVariableControl();
@@ -390,7 +390,7 @@ namespace SELBERO.PF.UCL2M.UI.Display
             this.ctrlVarPulseLength.VariableControlType = enumVariableControlType.ComboBox;
             this.ctrlVarPulseLength.WriteValueMode = enumWriteValueMode.None;
             this.btHelp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btHelp.Image = (Image) manager.GetObject("btHelp.Image");
+            this.btHelp.Image = (Image) resources.GetObject("btHelp.Image");
             this.btHelp.LabelUsage = enumLabelUsage.Help;
             this.btHelp.Location = new Point(746, 2);
             this.btHelp.Margin = new Padding(3, 4, 3, 4);
@@ -421,7 +421,7 @@ namespace SELBERO.PF.UCL2M.UI.Display
             this.lblSeparator.UseMnemonic = false;
             this.lblSeparator.WriteValueMode = enumWriteValueMode.None;
             this.btHelp1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btHelp1.Image = (Image) manager.GetObject("btHelp1.Image");
+            this.btHelp1.Image = (Image) resources.GetObject("btHelp1.Image");
             this.btHelp1.LabelUsage = enumLabelUsage.Help;
             this.btHelp1.Location = new Point(745, 186);
             this.btHelp1.Margin = new Padding(3, 4, 3, 4);
@@ -432,7 +432,7 @@ namespace SELBERO.PF.UCL2M.UI.Display
             this.btHelp1.TabStop = false;
             this.btHelp1.ValueColor = SystemColors.Control;
             this.btHelp2.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btHelp2.Image = (Image) manager.GetObject("btHelp2.Image");
+            this.btHelp2.Image = (Image) resources.GetObject("btHelp2.Image");
             this.btHelp2.LabelUsage = enumLabelUsage.Help;
             this.btHelp2.Location = new Point(745, 326);
             this.btHelp2.Margin = new Padding(3, 4, 3, 4);

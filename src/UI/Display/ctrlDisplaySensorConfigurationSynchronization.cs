@@ -68,7 +68,7 @@ namespace SELBERO.PF.UCL2M.UI.Display {
         }
 
         private void InitializeComponent() {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(ctrlDisplaySensorConfigurationSynchronization));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(ctrlDisplaySensorConfigurationSynchronization));
             this.ctrlVarSelectedSyncRole = new ctrlDTMVariableControl();
             this.btHelp = new BaseButton();
             this.ctrlVarSyncMasterNodeId = new ctrlDTMVariableControl();
@@ -100,7 +100,7 @@ namespace SELBERO.PF.UCL2M.UI.Display {
             this.ctrlVarSelectedSyncRole.VariableControlType = enumVariableControlType.VCT_COMBO;
             this.ctrlVarSelectedSyncRole.WriteValueMode = enumWriteValueMode.Instant;
             this.btHelp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btHelp.Image = (Image)manager.GetObject("btHelp.Image");
+            this.btHelp.Image = (Image)resources.GetObject("btHelp.Image");
             this.btHelp.LabelUsage = enumLabelUsage.LABEL_IS_VALUE;
             this.btHelp.Location = new Point(530, 2);
             this.btHelp.Margin = new Padding(3, 4, 3, 4);
