@@ -51,9 +51,9 @@ namespace SELBERO.PF.UCL2M.UI.Display
         protected override void OnInitialised()
         {
             base.OnInitialised();
-            for (VAR var = VAR.VarPDOMappingCount; var <= VAR.VarPDOMapping4; var++)
+            for (VAR variable = VAR.VarPDOMappingCount; variable <= VAR.VarPDOMapping4; variable++)
             {
-                base.DisplayManager.AddUIDataItem(enumDataset.Mem, var.ToString(), new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDataItem_Update), enumVarAttribute.Value);
+                base.DisplayManager.AddUIDataItem(enumDataset.Mem, variable.ToString(), new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDataItem_Update), enumVarAttribute.Value);
             }
         }
 
