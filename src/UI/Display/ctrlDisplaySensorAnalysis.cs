@@ -145,7 +145,7 @@ namespace SELBERO.PF.UCL2M.UI.Display
             this.ctrlEchoDiagramm.SelectedEchoInfoChanged += new EventHandler(ctrlEchoDiagramm_SelectedEchoInfoChanged);
             this.ctrlEchoDiagramm.SelectedSuppressionAreaChanged += new EventHandler(ctrlEchoDiagramm_SelectedSuppressionAreaChanged);
 
-            this.ctrlEchoDiagramm.EchoArrayListChanged += new EventHandler(ctrlEchoDiagramm_EchoInfoListChanged);
+            this.ctrlEchoDiagramm.EchoArrayListChanged += new EventHandler(ctrlEchoDiagramm_EchoArrayListChanged);
             this.btZoom.Click += new EventHandler(btZoom_Click);
             this.btClear.Click += new EventHandler(btClear_Click);
             this.btSampleStart.Click += new EventHandler(btSampleStart_Click);
@@ -989,7 +989,7 @@ namespace SELBERO.PF.UCL2M.UI.Display
         /// Save and clear are only useful when at least one echo array exists. Both buttons follow
         /// the same count, so they are enabled and disabled together.
         /// </summary>
-        private void ctrlEchoDiagramm_EchoInfoListChanged(object sender, EventArgs e)
+        private void ctrlEchoDiagramm_EchoArrayListChanged(object sender, EventArgs e)
         {
             btSaveFile.Enabled = ctrlEchoDiagramm.EchoArrayList.Count > 0;
             btClear.Enabled = ctrlEchoDiagramm.EchoArrayList.Count > 0;
