@@ -466,14 +466,14 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             if (this.VariableName != "")
             {
                 this.DisplayManager.AddUIDataItem(this.Dataset, this.VariableName
-                    , new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDatatItem_Update),
+                    , new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDataItem_Update),
                     enumVarAttribute.Value);
             }
 
             if (m_VariableNotUsed != "")
             {
                 this.DisplayManager.AddUIDataItem(this.Dataset, m_VariableNotUsed
-                    , new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDatatItem_Update),
+                    , new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDataItem_Update),
                     enumVarAttribute.Description);
             }
 
@@ -482,7 +482,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                 // Fields always read from the incoming process data set, whatever Dataset the
                 // control itself uses.
                 pv.DataItem = this.DisplayManager.AddUIDataItem(enumDataset.Process_data_in, pv.Variable
-                    , new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDatatItem_Update),
+                    , new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDataItem_Update),
                     enumVarAttribute.Label, enumVarAttribute.Value);
             }
         }
@@ -555,7 +555,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
             if (DisplayManager != null)
             {
                 pv.DataItem = this.DisplayManager.AddUIDataItem(enumDataset.Process_data_in, variable
-                    , new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDatatItem_Update),
+                    , new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDataItem_Update),
                     enumVarAttribute.Label, enumVarAttribute.Value);
             }
 
@@ -634,7 +634,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         /// </summary>
         /// <param name="item">The changed item</param>
         /// <param name="attribute">The changed attribute</param>
-        private void UIDatatItem_Update(UIDataItem item, enumVarAttribute attribute)
+        private void UIDataItem_Update(UIDataItem item, enumVarAttribute attribute)
         {
             //When this control is disposed and it is in the control array
             //of another control which is not disposed the control is still updated
@@ -646,7 +646,7 @@ namespace SELBERO.PF.UCL2M.UI.Controls
                 {
                     // The update is re-posted to the UI thread, and the attribute is checked
                     // there.
-                    this.BeginInvoke(new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDatatItem_Update), item, attribute);
+                    this.BeginInvoke(new SELBERO.BaseUI.General.Action<UIDataItem, enumVarAttribute>(UIDataItem_Update), item, attribute);
                 }
                 else
                 {
