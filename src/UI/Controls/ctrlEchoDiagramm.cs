@@ -1496,79 +1496,79 @@ namespace SELBERO.PF.UCL2M.UI.Controls
         /// </summary>
         public List<SuppressionArea> CalculateSuppressionAreas()
         {
-            List<SuppressionArea> list = new List<SuppressionArea>();
-            SuppressionArea item = null;
-            int num = 0;
+            List<SuppressionArea> areas = new List<SuppressionArea>();
+            SuppressionArea area = null;
+            int index = 0;
             // The SortedList gives ascending distances, which the overlap merge below relies on.
             foreach (KeyValuePair<int, EchoInfoCalc> pair in this.m_EchoInfoCalcList)
             {
-                item = new SuppressionArea(num++);
+                area = new SuppressionArea(index++);
                 // Example: echo at 300 with offset 5 gives start 295, length 10. The start can go
                 // below 0 for echoes close to 0.
-                item.StartPoint = pair.Key - this.m_AutoLengthOffset;
-                item.Length = 2 * this.m_AutoLengthOffset;
-                item.Amplitude = pair.Value.MaxAmplitude;
-                list.Add(item);
+                area.StartPoint = pair.Key - this.m_AutoLengthOffset;
+                area.Length = 2 * this.m_AutoLengthOffset;
+                area.Amplitude = pair.Value.MaxAmplitude;
+                areas.Add(area);
             }
-            List<SuppressionArea> list2 = list;
-            list = new List<SuppressionArea>();
-            num = 0;
-            foreach (SuppressionArea area2 in list2)
+            List<SuppressionArea> previousAreas = areas;
+            areas = new List<SuppressionArea>();
+            index = 0;
+            foreach (SuppressionArea window in previousAreas)
             {
-                item = null;
-                if (list.Count == 0)
+                area = null;
+                if (areas.Count == 0)
                 {
-                    list.Add(new SuppressionArea(num++, area2));
+                    areas.Add(new SuppressionArea(index++, window));
                 }
                 else
                 {
-                    item = list[list.Count - 1];
+                    area = areas[areas.Count - 1];
                     // Windows touching or overlapping the previous one extend it to the new end
                     // and keep the higher amplitude. Example: 295+10 and 302+10 become 295+17.
-                    if (area2.StartPoint <= (item.StartPoint + item.Length))
+                    if (window.StartPoint <= (area.StartPoint + area.Length))
                     {
-                        item.Length = (area2.StartPoint + area2.Length) - item.StartPoint;
-                        if (area2.Amplitude > item.Amplitude)
+                        area.Length = (window.StartPoint + window.Length) - area.StartPoint;
+                        if (window.Amplitude > area.Amplitude)
                         {
-                            item.Amplitude = area2.Amplitude;
+                            area.Amplitude = window.Amplitude;
                         }
                     }
                     else
                     {
-                        list.Add(new SuppressionArea(num++, area2));
+                        areas.Add(new SuppressionArea(index++, window));
                     }
                 }
             }
             // Everything beyond ten areas is folded into the tenth, which stretches to the last
             // end and takes the highest amplitude.
-            if (list.Count >= 10)
+            if (areas.Count >= 10)
             {
-                item = list[9];
-                list2 = list;
-                list = new List<SuppressionArea>();
+                area = areas[9];
+                previousAreas = areas;
+                areas = new List<SuppressionArea>();
                 for (int i = 0; i < 10; i++)
                 {
-                    list.Add(list2[i]);
+                    areas.Add(previousAreas[i]);
                 }
-                for (int j = 10; j < list2.Count; j++)
+                for (int j = 10; j < previousAreas.Count; j++)
                 {
-                    SuppressionArea area3 = list2[j];
-                    item.Length = (area3.StartPoint + area3.Length) - item.StartPoint;
-                    if (area3.Amplitude > item.Amplitude)
+                    SuppressionArea extraArea = previousAreas[j];
+                    area.Length = (extraArea.StartPoint + extraArea.Length) - area.StartPoint;
+                    if (extraArea.Amplitude > area.Amplitude)
                     {
-                        item.Amplitude = area3.Amplitude;
+                        area.Amplitude = extraArea.Amplitude;
                     }
                 }
             }
-            foreach (SuppressionArea area4 in list)
+            foreach (SuppressionArea proposedArea in areas)
             {
-                area4.Amplitude += this.m_AutoAmplitudeOffset;
-                if (area4.Amplitude > 100)
+                proposedArea.Amplitude += this.m_AutoAmplitudeOffset;
+                if (proposedArea.Amplitude > 100)
                 {
-                    area4.Amplitude = 100;
+                    proposedArea.Amplitude = 100;
                 }
             }
-            return list;
+            return areas;
         }
 
         public void ResetEchoArray()
