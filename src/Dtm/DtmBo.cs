@@ -55,22 +55,22 @@ namespace SELBERO.PF.UCL2M.Dtm
 
         protected override string DtmName
         {
-            get { return "UC*-L2M-B16"; }
+            get { return DtmConsts.CDEV_MODULE; }
         }
 
         protected override string DtmVendorName
         {
-            get { return "Dordevel+Quadalio"; }
+            get { return DtmConsts.CDEV_COMPANY; }
         }
 
         protected override string DtmMainVersion
         {
-            get { return "1.0.0"; }
+            get { return DtmConsts.CDEV_DTMVERSION; }
         }
 
         protected override string DtmVersion
         {
-            get { return "1.0.0.8"; }
+            get { return DtmConsts.CDEV_VERSION; }
         }
 
         protected override DateTime DtmVersionDate
@@ -128,26 +128,26 @@ namespace SELBERO.PF.UCL2M.Dtm
 
             #region Adding functions
 
-            UIStandardFunction standardFunction = new UIStandardFunction(100, "PFUCL2MDtm.ConfigurationControl", enumUIStandardType.GeneralSettings);
+            UIStandardFunction standardFunction = new UIStandardFunction(DtmConsts.CFUNCID_CONFIGURATION, DtmConsts.CGUI_PROGID_CONFIGURATION, enumUIStandardType.GeneralSettings);
             standardFunction.PrintVariable = VAR.ControlParameter;
             this.AddFunction(standardFunction);
-            this.AddFunction(new UIUserFunction(300, "PFUCL2MDtm.AboutControl", VAR.LabelAbout));
-            UIUserFunction dataValFunction = new UIUserFunction(500, "PFUCL2MDtm.ConnectDataValidation", VAR.Invalid);
+            this.AddFunction(new UIUserFunction(DtmConsts.CFUNCID_ABOUT, DtmConsts.CGUI_PROGID_ABOUT, VAR.LabelAbout));
+            UIUserFunction dataValFunction = new UIUserFunction(DtmConsts.CFUNCID_CONNECTDATAVALIDATION, DtmConsts.CGUI_PROGID_CONNECTDATAVALIDATION, VAR.Invalid);
             dataValFunction.IsVisible = false;
             dataValFunction.FunctionType = enumFunctionType.ConDataValidation;
             this.AddFunction(dataValFunction);
 
-            UIUserFunction logFunction = new UIUserFunction(400, "PFUCL2MDtm.LogSettingsControl", VAR.DisplayLogSettings);
+            UIUserFunction logFunction = new UIUserFunction(DtmConsts.CFUNCID_LOGSETTINGS, DtmConsts.CGUI_PROGID_LOGSETTINGS, VAR.DisplayLogSettings);
             logFunction.IsVisible = false;
             this.AddFunction(logFunction);
 
             // The option is off unless the registry value equals "YES" in any letter case. The
             // fallback of "" keeps it off when the key is missing.
-            if (SELBERO.DTM.General.RegistryHelper.GetRegValue(Microsoft.Win32.Registry.CurrentUser, @"SOFTWARE\DORDEVEL+QUADALIO\DTMS\PFUCL2MDtm", "", "ExportDownloadCmdsFunction", "").ToString().ToUpper() == "YES")
+            if (SELBERO.DTM.General.RegistryHelper.GetRegValue(Microsoft.Win32.Registry.CurrentUser, DtmConsts.CREGBASE, "", "ExportDownloadCmdsFunction", "").ToString().ToUpper() == "YES")
             {
-                this.AddFunction(new SELBERO.PF.UCL2M.Dtm.Functions.ActionFunctionExportDownloadCmds(this, 600, VAR.LabelExportDownloadCmds));
+                this.AddFunction(new SELBERO.PF.UCL2M.Dtm.Functions.ActionFunctionExportDownloadCmds(this, DtmConsts.CFUNCID_EXPORTDOWNLOADCMDS, VAR.LabelExportDownloadCmds));
             }
-            this.AddFunction(new ActionShowHelp(190, this, VAR.LabelHelp, VAR.VarHelpFile));
+            this.AddFunction(new ActionShowHelp(DtmConsts.CFUNCID_HELP, this, VAR.LabelHelp, VAR.VarHelpFile));
             #endregion
             // The cast yields null for any descriptor that is not a UCL2MDeviceDescriptor. The
             // later uses of tmpDev (RangeMax, offsets, WEBLink) then throw, so this method expects
@@ -209,9 +209,8 @@ namespace SELBERO.PF.UCL2M.Dtm
 
 			// auto load
 			this.AddDataItem(new DataItem<string>(VAR.VarDeviceGroup, devdesc.DeviceName, false));
-			// This literal duplicates DtmVersion and must be changed along with it. It is the
-			// value that appears in the About section of the printout.
-			this.AddDataItem(new DataItem<string>(VAR.VarDtmVersion, "1.0.0.8", false));
+			// The version that appears in the About section of the printout.
+			this.AddDataItem(new DataItem<string>(VAR.VarDtmVersion, DtmConsts.CDEV_VERSION, false));
 			this.AddDataItem(new DataItem<string>(VAR.VarDtmBuildDate, DtmConsts.CDEV_DATE.ToShortDateString(), false));
 
             DataItem<string> DsDeviceParam;

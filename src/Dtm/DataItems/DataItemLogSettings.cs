@@ -85,7 +85,7 @@ namespace SELBERO.PF.UCL2M.Dtm.DataItems
             m_SavedLogSettingList.Add(VAR.VarLogOutput2, m_Bo.GetDataItem((Enum)VAR.VarLogOutput2).ValueObject);
 
             // Opened after the snapshot so the saved values are those from before any edit.
-            m_Bo.OpenModalDialog(400);
+            m_Bo.OpenModalDialog(DtmConsts.CFUNCID_LOGSETTINGS);
            
 
         }
