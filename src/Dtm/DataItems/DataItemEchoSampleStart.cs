@@ -35,22 +35,22 @@ namespace SELBERO.PF.UCL2M.Dtm.DataItems
         {
             base.OnUIItemChanged();
 
-            int delayMs = 0;
+            int readCount = 0;
             // The count of readings: mode 0 (single) reads once, mode 1 (50 cycles) 50 times. Any
             // other mode (continuous) gives 0 and reads until stopped.
             switch (m_Bo.GetDataItem<int>(VAR.VarEchoSampleMode).Value)
             {
                 case 0: // single
-                    delayMs = 1;
+                    readCount = 1;
                     break;
                 case 1: // 50 cycles
-                    delayMs = 50;
+                    readCount = 50;
                     break;
             }
             // The previous online echo is cleared before the reader starts so old data is not
             // shown with the new sample.
             m_Bo.GetDataItem<string>(VAR.VarEchoArray).ValueOnline = "";
-            m_Bo.CyclicEchoArrayReader.StartCountDownRead(delayMs);
+            m_Bo.CyclicEchoArrayReader.StartCountDownRead(readCount);
             // Enabled is set after the countdown is armed. Stop only clears Enabled.
             m_Bo.CyclicEchoArrayReader.Enabled = true;
         } 
