@@ -41,7 +41,7 @@ namespace SELBERO.PF.UCL2M.Dtm.DataItems
             {
                 foreach (var kvp in m_SavedLogSettingList)
                 {
-                    m_Bo.GetDataItem((Enum)kvp.Key).ValueObject = kvp.Value;
+                    m_Bo.GetDataItem(kvp.Key).ValueObject = kvp.Value;
                 }
                 m_SavedLogSettingList = null;
 
@@ -69,20 +69,20 @@ namespace SELBERO.PF.UCL2M.Dtm.DataItems
             // open.
             m_SavedLogSettingList = new Dictionary<VAR, object>();
             // save settings
-            m_SavedLogSettingList.Add(VAR.VarLogFilename, m_Bo.GetDataItem((Enum)VAR.VarLogFilename).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogMode, m_Bo.GetDataItem((Enum)VAR.VarLogMode).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogDateMode, m_Bo.GetDataItem((Enum)VAR.VarLogDateMode).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogTimeInterval, m_Bo.GetDataItem((Enum)VAR.VarLogTimeInterval).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogBefore, m_Bo.GetDataItem((Enum)VAR.VarLogBefore).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogAfter, m_Bo.GetDataItem((Enum)VAR.VarLogAfter).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogToleranceMode, m_Bo.GetDataItem((Enum)VAR.VarLogToleranceMode).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogToleranceValue, m_Bo.GetDataItem((Enum)VAR.VarLogToleranceValue).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogToleranceUnit, m_Bo.GetDataItem((Enum)VAR.VarLogToleranceUnit).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogLimitMode, m_Bo.GetDataItem((Enum)VAR.VarLogLimitMode).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogLimitTrigger, m_Bo.GetDataItem((Enum)VAR.VarLogLimitTrigger).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogLimitValue, m_Bo.GetDataItem((Enum)VAR.VarLogLimitValue).ValueObject);
-            m_SavedLogSettingList.Add(VAR.VarLogOutput1, m_Bo.GetDataItem((Enum)VAR.VarLogOutput1).ValueObject);  
-            m_SavedLogSettingList.Add(VAR.VarLogOutput2, m_Bo.GetDataItem((Enum)VAR.VarLogOutput2).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogFilename, m_Bo.GetDataItem(VAR.VarLogFilename).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogMode, m_Bo.GetDataItem(VAR.VarLogMode).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogDateMode, m_Bo.GetDataItem(VAR.VarLogDateMode).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogTimeInterval, m_Bo.GetDataItem(VAR.VarLogTimeInterval).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogBefore, m_Bo.GetDataItem(VAR.VarLogBefore).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogAfter, m_Bo.GetDataItem(VAR.VarLogAfter).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogToleranceMode, m_Bo.GetDataItem(VAR.VarLogToleranceMode).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogToleranceValue, m_Bo.GetDataItem(VAR.VarLogToleranceValue).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogToleranceUnit, m_Bo.GetDataItem(VAR.VarLogToleranceUnit).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogLimitMode, m_Bo.GetDataItem(VAR.VarLogLimitMode).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogLimitTrigger, m_Bo.GetDataItem(VAR.VarLogLimitTrigger).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogLimitValue, m_Bo.GetDataItem(VAR.VarLogLimitValue).ValueObject);
+            m_SavedLogSettingList.Add(VAR.VarLogOutput1, m_Bo.GetDataItem(VAR.VarLogOutput1).ValueObject);  
+            m_SavedLogSettingList.Add(VAR.VarLogOutput2, m_Bo.GetDataItem(VAR.VarLogOutput2).ValueObject);
 
             // Opened after the snapshot so the saved values are those from before any edit.
             m_Bo.OpenModalDialog(DtmConsts.CFUNCID_LOGSETTINGS);
