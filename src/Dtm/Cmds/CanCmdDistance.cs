@@ -239,12 +239,12 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                                     checkMode = true;
                                     if (m_LastMeasurementValue != null)
                                     {
-                                        int mode = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogToleranceUnit).Value;
-                                        int mode2 = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogToleranceMode).Value;
+                                        int toleranceUnit = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogToleranceUnit).Value;
+                                        int toleranceMode = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogToleranceMode).Value;
                                         float cur = (float)value;
                                         float last = (float)m_LastMeasurementValue;
                                         float boundary = this.GetDataItem<float>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogToleranceValue).Value;
-                                        if (mode == 0)
+                                        if (toleranceUnit == 0)
                                         {
                                             curMatch = Math.Abs(last - cur) > boundary;
                                         }
@@ -269,7 +269,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                                 // Trigger 0 logs when the value crosses the limit either way;
                                 // otherwise it logs whenever the value is above it.
                                 case 4:     // log with limit
-                                    int mode4 = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogLimitMode).Value;
+                                    int limitMode = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogLimitMode).Value;
                                     float cur4 = (float)value;
                                     float last4 = 0;
                                     float boundary4 = this.GetDataItem<float>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogLimitValue).Value;
@@ -566,13 +566,13 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
 
                             // The window is updated after writing, so the current reading is never
                             // both a match and a 'before' entry.
-                            int nstep = GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogBefore).Value;
+                            int beforeCount = GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogBefore).Value;
                             // check, if entry is necessary for 'before' list
-                            if (nstep > 0)
+                            if (beforeCount > 0)
                             {
                                 m_BeforeList.Add(new SELBERO.DTM.General.Tuple<DateTime, int>(recordDate, value));
-                                // Keeps only the newest nstep entries.
-                                while (m_BeforeList.Count > nstep)
+                                // Keeps only the newest beforeCount entries.
+                                while (m_BeforeList.Count > beforeCount)
                                 {
                                     m_BeforeList.RemoveAt(0);
                                 }
