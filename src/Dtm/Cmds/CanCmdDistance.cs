@@ -221,7 +221,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                                     }
                                     else
                                     {
-                                        if (m_Timer.TimeElapstMS > (double)(this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogTimeInterval).Value * 100))
+                                        if (m_Timer.TimeElapstMS > this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogTimeInterval).Value * 100)
                                         {
                                             checkMode = true;
                                         }
@@ -241,7 +241,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                                     {
                                         int toleranceUnit = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogToleranceUnit).Value;
                                         int toleranceMode = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogToleranceMode).Value;
-                                        float cur = (float)value;
+                                        float cur = value;
                                         float last = (float)m_LastMeasurementValue;
                                         float boundary = this.GetDataItem<float>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogToleranceValue).Value;
                                         if (toleranceUnit == 0)
@@ -270,7 +270,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                                 // otherwise it logs whenever the value is above it.
                                 case 4:     // log with limit
                                     int limitMode = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogLimitMode).Value;
-                                    float cur4 = (float)value;
+                                    float cur4 = value;
                                     float last4 = 0;
                                     float boundary4 = this.GetDataItem<float>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogLimitValue).Value;
                                     checkMode = true;

@@ -32,7 +32,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
 				dataTHRESHOLD = GetObject(CVARTHRESHOLD);
 				if (dataTHRESHOLD != null)
 				{
-					dataTHRESHOLD.Value = (object)new ThresholdInfo(response).Hashkey;
+					dataTHRESHOLD.Value = new ThresholdInfo(response).Hashkey;
 				}
 
 				// Success depends only on the 17-byte minimum length, not on whether the object
