@@ -704,7 +704,7 @@ namespace SELBERO.PF.UCL2M.Dtm
 
             // The echo array command is registered without upload or download flags. It is read
             // only through the cyclic reader below.
-            var echoArrayCmd = new CanCmdEchoArray(this, 0x4100, 199);
+            var echoArrayCmd = new CanCmdEchoArray(this, 0x4100, (int)VAR.VarEchoArray);
             this.AddCmd(echoArrayCmd, false, false, false, false, null);
             // The echo reader starts disabled and runs only while echo sampling is active. The
             // reader is given 15 here, while the distance trend reader gets 500.
@@ -716,7 +716,7 @@ namespace SELBERO.PF.UCL2M.Dtm
             this.AddCyclicDataReader(m_CyclicEchoArrayReader);
             // The threshold command is kept in a field because ReadThresholdInfo issues it on
             // demand, apart from the normal upload.
-            m_CmdThresholdInfo = new CanCmdThreshold(this, 0x4101, 273);
+            m_CmdThresholdInfo = new CanCmdThreshold(this, 0x4101, (int)VAR.VarThresholdInfo);
             this.AddCmd(m_CmdThresholdInfo, true, false, true, false, null);
 
             #region pdo mapping

@@ -36,9 +36,9 @@ namespace SELBERO.PF.UCL2M.Dtm.DataItems
         public override void OnUIItemChanged()
         {
             base.OnUIItemChanged();
-            // Object 235 of POI0 holds the device's areas as lines separated by '\n'. Each line is
-            // parsed by SuppressionArea in order, with an index starting at 0.
-            string areaVariable = m_Bo.GetObject(DATASET.POI0, 235).String;
+            // VarAutomaticEchoSuppressionAreas in POI0 holds the device's areas as lines separated
+            // by '\n'. Each line is parsed by SuppressionArea in order, with an index starting at 0.
+            string areaVariable = m_Bo.GetObject(DATASET.POI0, (int)VAR.VarAutomaticEchoSuppressionAreas).String;
             List<SuppressionArea> areaList = new List<SuppressionArea>();
             string msgAsk = "";
             // If the string is empty, no areas are parsed. Confirming then clears every slot,
