@@ -203,7 +203,7 @@ namespace SELBERO.PF.UCL2M.Dtm
 			this.AddDataItem(new DataItemExportData(VAR.ButtonSaveData, this, false));
 			this.AddDataItem(new DataItemImportData(VAR.ButtonLoadData, this));
 
-			this.AddDataItem(new DataItemPrint(VAR.ButtonPrint, this, 100));
+			this.AddDataItem(new DataItemPrint(VAR.ButtonPrint, this, DtmConsts.CFUNCID_CONFIGURATION));
 			this.AddDataItem(new DataItemUpload(VAR.ButtonUpload, this));
 			this.AddDataItem(new DataItemDownload(VAR.ButtonDownload, this));
 
