@@ -150,9 +150,9 @@ namespace SELBERO.PF.UCL2M.Dtm
             this.AddFunction(new ActionShowHelp(DtmConsts.CFUNCID_HELP, this, VAR.LabelHelp, VAR.VarHelpFile));
             #endregion
             // The cast yields null for any descriptor that is not a UCL2MDeviceDescriptor. The
-            // later uses of tmpDev (RangeMax, offsets, WEBLink) then throw, so this method expects
-            // the descriptor list from GetDeviceDescriptorList.
-            UCL2MDeviceDescriptor tmpDev = devdesc as UCL2MDeviceDescriptor;
+            // later uses of ucl2mDescriptor (RangeMax, offsets, WEBLink) then throw, so this
+            // method expects the descriptor list from GetDeviceDescriptorList.
+            UCL2MDeviceDescriptor ucl2mDescriptor = devdesc as UCL2MDeviceDescriptor;
 
             #region Adding Dataitems and commands
 
@@ -171,11 +171,11 @@ namespace SELBERO.PF.UCL2M.Dtm
 
             // The device name defaults to the descriptor's name and shows "-/-" until it is read.
             // It is reset on disconnect and filled by object 0x1008.
-            var tmpVar = new DataItem<string>(VAR.VarDeviceName, devdesc.DeviceName, false, "-/-");
-            tmpVar.ResetOnlineValueOnDisconnect = true;
-            tmpVar.ReadOnlyOnline = enumReadOnlyHandling.AllowEdit;
-            tmpVar.ReadOnlyOffline = enumReadOnlyHandling.AllowEdit;
-            this.AddDataItem(tmpVar);
+            var deviceNameItem = new DataItem<string>(VAR.VarDeviceName, devdesc.DeviceName, false, "-/-");
+            deviceNameItem.ResetOnlineValueOnDisconnect = true;
+            deviceNameItem.ReadOnlyOnline = enumReadOnlyHandling.AllowEdit;
+            deviceNameItem.ReadOnlyOffline = enumReadOnlyHandling.AllowEdit;
+            this.AddDataItem(deviceNameItem);
 
             this.AddDataItem(new DataItem<string>(VAR.VarDevicePicture, devdesc.DevicePicture, false));
             this.AddDataItem(new DataItem<int>(VAR.VarTrendMax, devdesc.TrendMaxValue, false));
@@ -189,9 +189,9 @@ namespace SELBERO.PF.UCL2M.Dtm
             nodeID.ReadOnlyOffline = enumReadOnlyHandling.AllowEdit;
             this.AddDataItem(nodeID);
             #endregion
-            this.AddDataItem(new DataItem<int>(VAR.VarRangeMax, tmpDev.RangeMax, false));
-            this.AddDataItem(new DataItem<int>(VAR.VarAutoAmplitudeOffset, tmpDev.AutoAmplitudeOffset, false));
-            this.AddDataItem(new DataItem<int>(VAR.VarAutoDistanceOffset, tmpDev.AutoDistanceOffset, false));
+            this.AddDataItem(new DataItem<int>(VAR.VarRangeMax, ucl2mDescriptor.RangeMax, false));
+            this.AddDataItem(new DataItem<int>(VAR.VarAutoAmplitudeOffset, ucl2mDescriptor.AutoAmplitudeOffset, false));
+            this.AddDataItem(new DataItem<int>(VAR.VarAutoDistanceOffset, ucl2mDescriptor.AutoDistanceOffset, false));
 
             #endregion // DTM Variable
 
@@ -430,7 +430,7 @@ namespace SELBERO.PF.UCL2M.Dtm
             this.AddDataItem(new DataItem<string>(VAR.VarHardwareRevision, "-/-", false) { ReadOnlyOnline = enumReadOnlyHandling.AllowEdit, ReadOnlyOffline = enumReadOnlyHandling.AllowEdit });
             this.AddDataItem(new DataItem<string>(VAR.VarFirmwareRevision, "-/-", false) { ReadOnlyOnline = enumReadOnlyHandling.AllowEdit, ReadOnlyOffline = enumReadOnlyHandling.AllowEdit });
 
-            this.AddDataItem(new DataItem<string>(VAR.VarProductDetails, tmpDev.WEBLink, false));
+            this.AddDataItem(new DataItem<string>(VAR.VarProductDetails, ucl2mDescriptor.WEBLink, false));
 
             #endregion
 
@@ -844,14 +844,14 @@ namespace SELBERO.PF.UCL2M.Dtm
             PrintDsItem = new PrintVariable(base.Tracer, VAR.VarSyncMasterNodeId.ToString());
             pmTmpMenu.AddSubNode(PrintDsItem);
 
-            PrintMenu pmTMP2Menu = new PrintMenu(base.Tracer, VAR.LabelSyncCycleTime.ToString());
-            pmTmpMenu.AddSubNode(pmTMP2Menu);
+            PrintMenu pmSyncCycleTimeMenu = new PrintMenu(base.Tracer, VAR.LabelSyncCycleTime.ToString());
+            pmTmpMenu.AddSubNode(pmSyncCycleTimeMenu);
             // The print order follows the enum order of the offset range, so it matches the
             // subindex order used for the bus commands.
             for (int i = (int)VAR.VarSyncCycleTime1; i <= (int)VAR.VarSyncCycleTime127; i++)
             {
                 PrintDsItem = new PrintVariable(base.Tracer, ((VAR)i).ToString());
-                pmTMP2Menu.AddSubNode(PrintDsItem);
+                pmSyncCycleTimeMenu.AddSubNode(PrintDsItem);
             }
 
             pmTmpMenu = new PrintMenu(base.Tracer, VAR.DisplaySensorConfigurationError.ToString());
