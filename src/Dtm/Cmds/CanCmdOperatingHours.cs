@@ -25,13 +25,13 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
 
             if (response != null && response.Length >= 4)
             {
-                CWGenericBase.CWGenericDataType val = null;
-                val = GetObject(0);
-                if (val != null)
+                CWGenericBase.CWGenericDataType hoursObject = null;
+                hoursObject = GetObject(0);
+                if (hoursObject != null)
                 {
 
-                    uint h = BitConverter.ToUInt32(response, 0);
-                    val.Value = h.ToString();
+                    uint hours = BitConverter.ToUInt32(response, 0);
+                    hoursObject.Value = hours.ToString();
                     ret = true;
                 }
 
