@@ -58,11 +58,11 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
             {
                 // This method allows commands to control write access to device depending
                 // on their DataItem's values.
-                bool v = true;
+                bool isValid = true;
                 DataItem<int> itPDOMapping = GetDataItem<int>(VarList[0]);
                 if (itPDOMapping != null)
-                    v = (uint)GetDeviceValue(itPDOMapping.Value) == 0 ? false : true;
-                return v;
+                    isValid = (uint)GetDeviceValue(itPDOMapping.Value) == 0 ? false : true;
+                return isValid;
             }
         }
 
