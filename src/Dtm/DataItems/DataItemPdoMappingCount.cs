@@ -33,25 +33,25 @@ namespace SELBERO.PF.UCL2M.Dtm.DataItems
                 try
                 {
 
-                    int val = this.Value;
+                    int count = this.Value;
 
-                    m_Bo.GetDataItem<int>(VAR.VarPDOMapping2).IsEnabledOffline = val >= 1;
-                    m_Bo.GetDataItem<int>(VAR.VarPDOMapping3).IsEnabledOffline = val >= 2;
-                    m_Bo.GetDataItem<int>(VAR.VarPDOMapping4).IsEnabledOffline = val >= 3;
+                    m_Bo.GetDataItem<int>(VAR.VarPDOMapping2).IsEnabledOffline = count >= 1;
+                    m_Bo.GetDataItem<int>(VAR.VarPDOMapping3).IsEnabledOffline = count >= 2;
+                    m_Bo.GetDataItem<int>(VAR.VarPDOMapping4).IsEnabledOffline = count >= 3;
 
 
                     // Nested checks cascade: count 0 zeros all four entries, count 3 zeros only
                     // entry 4.
-                    if (val <= 3)
+                    if (count <= 3)
                     {
                         m_Bo.GetDataItem<int>(VAR.VarPDOMapping4).Value = 0;
-                        if (val <= 2)
+                        if (count <= 2)
                         {
                             m_Bo.GetDataItem<int>(VAR.VarPDOMapping3).Value = 0;
-                            if (val <= 1)
+                            if (count <= 1)
                             {
                                 m_Bo.GetDataItem<int>(VAR.VarPDOMapping2).Value = 0;
-                                if (val <= 0)
+                                if (count <= 0)
                                 {
                                     m_Bo.GetDataItem<int>(VAR.VarPDOMapping1).Value = 0;
                                 }
