@@ -553,11 +553,11 @@ namespace SELBERO.PF.UCL2M.Dtm
             //Cyclic
 
 
-            var trendCmd = new CanCmdDistance(this, 0x2000, 1, VAR.VarDistance, 1);
-            this.AddCmd(trendCmd, false, false, false, false, null);
+            var distanceCmd = new CanCmdDistance(this, 0x2000, 1, VAR.VarDistance, 1);
+            this.AddCmd(distanceCmd, false, false, false, false, null);
             // The distance is read only through this cyclic reader with period 500. Its command
             // therefore has all transfer flags false.
-            this.AddCyclicDataReader(new CyclicCmdReader(this.DTMModule, trendCmd, 500, false));
+            this.AddCyclicDataReader(new CyclicCmdReader(this.DTMModule, distanceCmd, 500, false));
 
 
             this.AddCmd(new CanCmdOperatingHours(this, 0x2001, 0, VAR.VarOperationHours), false, false, true, false, null);            
