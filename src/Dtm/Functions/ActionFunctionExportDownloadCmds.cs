@@ -55,10 +55,10 @@ namespace SELBERO.PF.UCL2M.Dtm.Functions
                     {
                         if (stream.CanWrite)
                         {
-                            using (StreamWriter w = new StreamWriter(stream))
+                            using (StreamWriter writer = new StreamWriter(stream))
                             {
-                                w.WriteLine(CDEVICE + ";" + this.Bo.DTMModule.DtmDeviceName);
-                                w.WriteLine(CTIME + ";" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
+                                writer.WriteLine(CDEVICE + ";" + this.Bo.DTMModule.DtmDeviceName);
+                                writer.WriteLine(CTIME + ";" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
 
                                 // Rebuilds the download command list before it is read.
                                 Bo.PrepareDownload();
@@ -70,13 +70,13 @@ namespace SELBERO.PF.UCL2M.Dtm.Functions
                                     {
                                         String cmdstring = CCMD + ";" + trinfo.Index.ToString("X4") + ";" + trinfo.SubIndex.ToString("X2") + ";" +
                                             ToolFunctions.ConvertByteArrayToString(trinfo.DataRequest, 0, 0);
-                                        w.WriteLine(cmdstring);
+                                        writer.WriteLine(cmdstring);
                                     }
                                 }
 
                                 // Closing the writer also closes the stream; both are closed when an
                                 // exception is thrown as well.
-                                w.Close();
+                                writer.Close();
                             }
                         }
                     }
