@@ -22,7 +22,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
         private SELBERO.DTM.DataItems.DataItem<int> m_ItemDistance;
         private SELBERO.DTM.DataItems.DataItem<string> m_ItemDistanceText;
         private SELBERO.DTM.DataItems.DataItem<string> m_ItemTrend;
-        private SELBERO.DTM.DataItems.DataItem<int> m_ItemState;
+        private SELBERO.DTM.DataItems.DataItem<int> m_ItemLogActive;
         private SELBERO.DTM.DataItems.DataItem<string> m_ItemFile;
         private SELBERO.DTM.DataItems.DataItem<int> m_ItemLogMode;
         private SELBERO.DTM.DataItems.DataItem<int> m_ItemLogDateMode;
@@ -81,10 +81,10 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                 this.m_ItemLogDateMode = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogDateMode);
                 if (m_ItemLogMode != null)
                 {
-                    this.m_ItemState = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogActive);
-                    if (m_ItemState != null)
+                    this.m_ItemLogActive = this.GetDataItem<int>(SELBERO.PF.UCL2M.Dtm.VAR.VarLogActive);
+                    if (m_ItemLogActive != null)
                     {
-                        m_ItemState.OfflineItemChanged += new Action<SELBERO.DTM.DataItems.DataItem>(ItemState_OfflineItemChanged);
+                        m_ItemLogActive.OfflineItemChanged += new Action<SELBERO.DTM.DataItems.DataItem>(ItemLogActive_OfflineItemChanged);
                     }
                 }
 
@@ -180,13 +180,13 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                 }
 
 
-                if (m_ItemState != null)
+                if (m_ItemLogActive != null)
                 {
                     // execute logging to file, if activated
 
                     lock (m_LockObject)
                     {
-                        if (m_ItemState.Value != 0)     // if logging activated
+                        if (m_ItemLogActive.Value != 0)     // if logging activated
                         {
                             bool curMatch = false;
                             bool checkMode = false;
@@ -479,7 +479,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                                                 // modes stay active for the next match.
                                                 if (m_ItemLogMode.Value == 1)
                                                 {
-                                                    m_ItemState.Value = 0;
+                                                    m_ItemLogActive.Value = 0;
                                                 }
                                             }
                                         }
@@ -488,7 +488,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                                             m_Active = false;
                                             if (m_ItemLogMode.Value == 1)
                                             {
-                                                m_ItemState.Value = 0;
+                                                m_ItemLogActive.Value = 0;
                                             }
                                         }
                                     }
@@ -561,7 +561,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                                 ToolFunctions.ShowErrorMessage(this.Bo.DTMModule,
                                     SELBERO.PF.UCL2M.Dtm.VAR.MsgLogWriteError.ToString(),
                                     ex.Message);
-                                m_ItemState.Value = 0;
+                                m_ItemLogActive.Value = 0;
                             }
 
                             // The window is updated after writing, so the current reading is never
@@ -660,11 +660,11 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
         /// Stopping drops the interval timer; starting picks the format from the file extension.
         /// Both clear the run state.
         /// </summary>
-        private void ItemState_OfflineItemChanged(SELBERO.DTM.DataItems.DataItem obj)
+        private void ItemLogActive_OfflineItemChanged(SELBERO.DTM.DataItems.DataItem obj)
         {
             this.Tracer.TraceIn();
 
-            if (m_ItemState.Value == 0)		// if inactive
+            if (m_ItemLogActive.Value == 0)		// if inactive
             {
                 m_Timer = null;
             }
