@@ -34,7 +34,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
         /// </summary>
         private bool m_CsvMode = true;
         private string m_NoEchoStr = "no echo";
-        private string m_ErrorStr = "Error (NE)";
+        private string m_ErrorNoEchoStr = "Error (NE)";
         private string m_ErrorHWStr = "Error (HW)";
         private string m_ErrorSEStr = "Error (SE)";
 
@@ -147,7 +147,7 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                                 }
                                 else
                                 {
-                                    m_ItemDistanceText.ValueOnline = Bo.GetLangString(SELBERO.PF.UCL2M.Dtm.VAR.LabelDistanceErrorNoEcho.ToString(), m_ErrorStr);
+                                    m_ItemDistanceText.ValueOnline = Bo.GetLangString(SELBERO.PF.UCL2M.Dtm.VAR.LabelDistanceErrorNoEcho.ToString(), m_ErrorNoEchoStr);
                                 }
                                 logvalue = 0;
                                 break;
@@ -363,16 +363,16 @@ namespace SELBERO.PF.UCL2M.DTM.Cmds
                                                     WriteFileValue(writer, noEchoTime, -1);
                                                 }
 
-                                                foreach (SELBERO.DTM.General.Tuple<DateTime, int> b in m_BeforeList)
+                                                foreach (SELBERO.DTM.General.Tuple<DateTime, int> before in m_BeforeList)
                                                 {
                                                     if (m_XmlMode)
                                                     {
-                                                        WriteFileValue(xmldoc, root, b.Item1, b.Item2);
+                                                        WriteFileValue(xmldoc, root, before.Item1, before.Item2);
                                                     }
                                                     else
                                                     {
                                                         // write entry from 'before' list
-                                                        WriteFileValue(writer, b.Item1, b.Item2);
+                                                        WriteFileValue(writer, before.Item1, before.Item2);
                                                     }
                                                 }
                                             }
