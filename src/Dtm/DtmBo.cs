@@ -416,7 +416,7 @@ namespace SELBERO.PF.UCL2M.Dtm
                 // to ButtonClearSuppressionArea10 being consecutive enum values. Pass i = 3, for
                 // example, and the key is ButtonClearSuppressionArea4. Each list holds that area's
                 // start point, amplitude and length, in that order.
-                m_SuppressionItemList.Add((VAR)(VAR.ButtonClearSuppressionArea1 + i), varList);
+                m_SuppressionItemList.Add(VAR.ButtonClearSuppressionArea1 + i, varList);
             }
 
             #region Action Commands
@@ -735,7 +735,7 @@ namespace SELBERO.PF.UCL2M.Dtm
             // The real entry count is written after the entries, which activates the mapping. It
             // comes from VarPDOMappingCount, which is a separate item from the four mapping
             // values.
-            this.AddCmd(new CanCmdByte(this, 0x1A00, (byte)0, VAR.VarPDOMappingCount), true, true, true, false, "PDOMAPPING");
+            this.AddCmd(new CanCmdByte(this, 0x1A00, 0, VAR.VarPDOMappingCount), true, true, true, false, "PDOMAPPING");
 
             //activate SYNC
             this.AddCmd(new CanCmdPDOEnableDisable(this, 0x1800, (int)CanDevice.CANopenTxPDOIndex.COB_ID, VAR.VarPDOCobId, true, 0u), false, true, false, false, "PDOMAPPING");
