@@ -18,8 +18,8 @@ namespace SELBERO.PF.UCL2M.UI.Container
     /// registry, so changing either breaks existing registrations.
     /// </summary>
     [ComVisible(true)]
-    [ProgId("PFUCL2MDtm.AboutControl")]
-    [Guid("BBA54FE8-A5F1-4085-A85E-1465F6975840")]
+    [ProgId(DtmConsts.CGUI_PROGID_ABOUT)]
+    [Guid(DtmConsts.CGUI_CLASSID_ABOUT)]
     public class ctrlAbout : FDTBaseContainerControl
     {
         #region Private attributes

@@ -23,8 +23,8 @@ namespace SELBERO.PF.UCL2M.UI.Container
     /// name.
     /// </summary>
     [ComVisible(true)]
-    [ProgId("PFUCL2MDtm.ConfigurationControl")]
-    [Guid("0F8E2749-EE22-43A5-9034-FA882A667399")]
+    [ProgId(DtmConsts.CGUI_PROGID_CONFIGURATION)]
+    [Guid(DtmConsts.CGUI_CLASSID_CONFIGURATION)]
     public class ctrlConfiguration : ctrlBaseContainerWithTree
     {
         #region Private attributes
@@ -79,7 +79,7 @@ namespace SELBERO.PF.UCL2M.UI.Container
 
             // State icons are enabled only when the user's registry value reads "YES" in any
             // letter case; a missing value falls back to "NO".
-            SupportDifferentStateIcon = (ToolFunctions.GetRegValue(Registry.CurrentUser, "SOFTWARE\\DORDEVEL+QUADALIO\\DTMS\\PFUCL2MDtm", "DeviceStateIcon", "NO").ToUpper() == "YES");
+            SupportDifferentStateIcon = (ToolFunctions.GetRegValue(Registry.CurrentUser, DtmConsts.CREGBASE, "DeviceStateIcon", "NO").ToUpper() == "YES");
             VariableHelpfile = VAR.VarHelpFile.ToString();
             SetWriteMenu(VAR.ControlParameter.ToString());
             // Must exist before any GetControl call, which reads it without a null check.

@@ -14,8 +14,8 @@ namespace SELBERO.PF.UCL2M.UI.Container
     /// existing registrations.
     /// </summary>
     [ComVisible(true)]
-    [ProgId("PFUCL2MDtm.ConnectDataValidation")]
-    [Guid("3DFDFCD2-667B-446A-AA17-DE24E67EFAE6")]
+    [ProgId(DtmConsts.CGUI_PROGID_CONNECTDATAVALIDATION)]
+    [Guid(DtmConsts.CGUI_CLASSID_CONNECTDATAVALIDATION)]
     public class ctrlConnectUpDownload : FDTBaseContainerControl
     {
         #region Private attributes

@@ -14,8 +14,8 @@ namespace SELBERO.PF.UCL2M.UI.Container
     /// existing registrations.
     /// </summary>
     [ComVisible(true)]
-    [ProgId("PFUCL2MDtm.LogSettingsControl")]
-    [Guid("42C2DCEA-6A55-4086-BFE4-9353663F747E")]
+    [ProgId(DtmConsts.CGUI_PROGID_LOGSETTINGS)]
+    [Guid(DtmConsts.CGUI_CLASSID_LOGSETTINGS)]
     public class ctrlLogSettings : FDTBaseContainerControl
     {
         #region Private attributes
