@@ -73,10 +73,6 @@ namespace SELBERO.PF.UCL2M.Dtm.Functions
                                         writer.WriteLine(cmdstring);
                                     }
                                 }
-
-                                // Closing the writer also closes the stream; both are closed when an
-                                // exception is thrown as well.
-                                writer.Close();
                             }
                         }
                     }
